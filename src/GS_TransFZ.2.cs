@@ -1,0 +1,33 @@
+using System;
+using System.Windows.Forms;
+
+namespace Handy_Calculator
+{
+    public partial class GS_TransFZ : Form
+    {
+        
+        public GS_TransFZ()
+        {
+            InitializeComponent();
+        }
+
+        private void OK_Click(object sender, EventArgs e)
+        {
+            // On empty text only the message appears. Common.gsP0 keeps its previous value, and
+            // the dialog still hides below.
+            if (textBox1.Visible && string.IsNullOrEmpty(textBox1.Text)) MessageBox.Show("站点信息不能为空！");
+            else if (textBox1.Visible)
+            {
+                Common.gsP0 = textBox1.Text;
+            }
+            else
+            {
+                if (this.rB3.Checked) Common.ddd = 3;
+                else Common.ddd = 6;
+            }
+            this.Visible = false;
+            
+            
+        }
+    }
+}
