@@ -1,0 +1,6 @@
+namespace Handy_Calculator
+{
+    public partial class LJGH : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Handy_Calculator
+{
+    public partial class ZDX : System.Windows.Forms.Form
+    {
+    }
+}
