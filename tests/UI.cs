@@ -7,11 +7,13 @@ namespace Handy_Calculator.Tests
 {
     /// <summary>
     /// Runs a piece of the program and closes every modal message box it opens, keeping their texts.
+    /// Each file dialog it opens is answered with the next of the given paths.
     /// </summary>
     static class UI
     {
-        public static List<string> Run(Action action)
+        public static List<string> Run(Action action, params string[] files)
         {
+            var answers = new Queue<string>(files);
             var seen = new List<string>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -19,6 +21,11 @@ namespace Handy_Calculator.Tests
                 foreach (Form f in new List<Form>(EnumerateForms()))
                 {
                     if (!f.Modal) continue;
+                    if (f.GetType().FullName.EndsWith("DialogForm"))
+                    {
+                        AnswerFileDialog(f, answers.Dequeue());
+                        continue;
+                    }
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
                     f.Close();
@@ -28,6 +35,17 @@ namespace Handy_Calculator.Tests
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
             return seen;
+        }
+
+        static void AnswerFileDialog(Form dialog, string path)
+        {
+            Button ok = null;
+            foreach (Control c in dialog.Controls)
+            {
+                if (c is ComboBox && ((ComboBox)c).Items.Count == 0 && !(c.GetType().Name == "DirComboBox")) c.Text = path;
+                if (c is Button && (c.Text == "Open" || c.Text == "Save")) ok = (Button)c;
+            }
+            ok.PerformClick();
         }
 
         static IEnumerable<Form> EnumerateForms()
