@@ -14,6 +14,7 @@ namespace Handy_Calculator.Tests
         public static List<string> Run(Action action, params string[] files)
         {
             var answers = new Queue<string>(files);
+            var answered = new HashSet<Form>();
             var seen = new List<string>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -23,7 +24,7 @@ namespace Handy_Calculator.Tests
                     if (!f.Modal) continue;
                     if (f.GetType().FullName.EndsWith("DialogForm"))
                     {
-                        AnswerFileDialog(f, answers.Dequeue());
+                        if (answered.Add(f)) AnswerFileDialog(f, answers.Dequeue());
                         continue;
                     }
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -42,7 +43,7 @@ namespace Handy_Calculator.Tests
             Button ok = null;
             foreach (Control c in dialog.Controls)
             {
-                if (c is ComboBox && ((ComboBox)c).Items.Count == 0 && !(c.GetType().Name == "DirComboBox")) c.Text = path;
+                if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) c.Text = path;
                 if (c is Button && (c.Text == "Open" || c.Text == "Save")) ok = (Button)c;
             }
             ok.PerformClick();

@@ -12,7 +12,7 @@ dotnet build tests/Handy_Calculator.Tests.csproj -nologo -v q || exit 1
 cd tests/bin/Debug/net48
 rm -f results.xml
 MONO_IOMAP=all xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe \
-  Handy_Calculator.Tests.dll -xml results.xml -noshadow "$@"
+  Handy_Calculator.Tests.dll -xml results.xml -noshadow -parallel none "$@"
 [ -f results.xml ] || { echo "0 passed, 1 failed"; exit 1; }
 passed=$(grep -o 'passed="[0-9]*"' results.xml | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' results.xml | head -1 | tr -dc 0-9)
