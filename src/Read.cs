@@ -75,14 +75,7 @@ namespace Handy_Calculator
         }
         public static GPoint[] T2GPo(string txt)
         { 
-            //判断行数
-            int l = getTextRows(txt);//获得行数
-            StreamReader SR = new StreamReader(txt);
-            GPoint[] gpt=new GPoint[l];
-            int i = 0;
-            string text1 = SR.ReadLine();
-            SR.Close();
-            return gpt;
+            return rT2GPo(T2rT(txt));
         }
         //读取文本返回文本内容
         public static string T2rT(string txt)
