@@ -130,6 +130,7 @@ namespace Handy_Calculator
                 y1[i] = 0;
                 x1[i] = 0;
                 if ((w - 20) / ax1 > (h - 20) / ay1) a0 = (h - 20) / ay1; else a0 = (w - 20) / ax1;
+                if (mod == 2) a0 = Math.Min((h - 20) / ax1, (w - 20) / ay1); //mod=2: X(北)竖向配h, Y(东)横向配w
                 y1[i] = (float)(dx[i] * a0);
                 x1[i] = (float)(dy[i] * a0);
                 if (mod == 2)

@@ -1,8 +1,12 @@
+using System.Windows.Forms;
+
 namespace Handy_Calculator
 {
-    public partial class Scurve : System.Windows.Forms.UserControl
+    public partial class Scurve : UserControl
     {
-        public System.Windows.Forms.TextBox R, D, F, M, JD_X, JD_Y, DX_X, DX_Y, DK_I, DK_D, DK_dq;
-        public System.Windows.Forms.RadioButton rB_Q, rB_H, rB_R, rB_L;
+        public Scurve()
+        {
+            InitializeComponent();
+        }
     }
 }
