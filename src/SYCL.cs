@@ -13,7 +13,7 @@ namespace Handy_Calculator
         //Xs Ys Zs计算
         public static double[,] Get_Qxx(double[,] A1, double[,] A2, double[,] B)//法方程系数阵
         {
-            double[,] A = new double[124 * 12, 36 + 124 * 3];//误差方程组系数矩阵
+            double[,] A = new double[124 * 12 + 8 * 12, 36 + 124 * 3];//误差方程组系数矩阵
             for (int i = 0; i < 124 * 12; i++)
             {
                 for (int j = 0; j < 36; j++)
@@ -27,7 +27,7 @@ namespace Handy_Calculator
 
             }
 
-            for (int i = 124 * 12; i < 124 * 13; i++)
+            for (int i = 124 * 12; i < 124 * 12 + 8 * 12; i++)
             {
                 for (int j = 0; j < 36; j++)
                 {
@@ -968,10 +968,23 @@ namespace Handy_Calculator
             } while (tempstr != null);
             return tempstrarr;
         }
+        public static void Save_wfwys(string pathSave3, double[,] wys1, double[,] wys2, double[,] wys3, double[,] wys4, double[,] wys5, double[,] wys6)//输出六张相片外方位元素
+        {
+            StreamWriter sw3 = new StreamWriter(pathSave3);
+            sw3.WriteLine("六张相片外方位元素计算结果：");
+            sw3.WriteLine("单位：mm       单位：mm      单位：mm      单位：弧度      单位：弧度      单位：弧度");
+            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys1[0, 0], wys1[1, 0], wys1[2, 0], wys1[3, 0], wys1[4, 0], wys1[5, 0]);
+            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys2[0, 0], wys2[1, 0], wys2[2, 0], wys2[3, 0], wys2[4, 0], wys2[5, 0]);
+            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys3[0, 0], wys3[1, 0], wys3[2, 0], wys3[3, 0], wys3[4, 0], wys3[5, 0]);
+            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys4[0, 0], wys4[1, 0], wys4[2, 0], wys4[3, 0], wys4[4, 0], wys4[5, 0]);
+            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys5[0, 0], wys5[1, 0], wys5[2, 0], wys5[3, 0], wys5[4, 0], wys5[5, 0]);
+            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys6[0, 0], wys6[1, 0], wys6[2, 0], wys6[3, 0], wys6[4, 0], wys6[5, 0]);
+            sw3.Close();
+        }
         private void Go_Click(object sender, EventArgs e)
         {
-            if (yes.Checked == true)
-                progressBar1.Maximum = 30;
+            progressBar1.Value = 0;
+            progressBar1.Maximum = yes.Checked == true ? 30 : 70;
                 double f = 4547.93519;
             double x0 = 47.48571;
             double y0 = 12.02756;
@@ -1337,7 +1350,11 @@ namespace Handy_Calculator
             double[,] wys5 = Get_wfwys(x55s, y55s, x77s, y77s, z77s, Xs0, Ys0, Zs0);
             double[,] wys6 = Get_wfwys(x66s, y66s, x77s, y77s, z77s, Xs0, Ys0, Zs0);
             MessageBox.Show("外方位元素解算完成！");
-            if (yes.Checked == true) return;
+            if (yes.Checked == true)
+            {
+                Save_wfwys("data\\SYCL\\外方位元素.txt", wys1, wys2, wys3, wys4, wys5, wys6);
+                return;
+            }
             MessageBox.Show("下面的计算会耗时很长，请耐心等待！");
 
             progressBar1.Value += 10;
@@ -1416,16 +1433,7 @@ namespace Handy_Calculator
             string pathSave3 = "data\\SYCL\\平差后外方位元素.txt";
             string pathSave4 = "data\\SYCL\\平差后加密点坐标.txt";
             string pathSave5 = "data\\SYCL\\理论精度.txt";
-            StreamWriter sw3 = new StreamWriter(pathSave3);
-            sw3.WriteLine("六张相片外方位元素计算结果：");
-            sw3.WriteLine("单位：mm       单位：mm      单位：mm      单位：弧度      单位：弧度      单位：弧度");
-            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys1[0, 0], wys1[1, 0], wys1[2, 0], wys1[3, 0], wys1[4, 0], wys1[5, 0]);
-            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys2[0, 0], wys2[1, 0], wys2[2, 0], wys2[3, 0], wys2[4, 0], wys2[5, 0]);
-            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys3[0, 0], wys3[1, 0], wys3[2, 0], wys3[3, 0], wys3[4, 0], wys3[5, 0]);
-            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys4[0, 0], wys4[1, 0], wys4[2, 0], wys4[3, 0], wys4[4, 0], wys4[5, 0]);
-            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys5[0, 0], wys5[1, 0], wys5[2, 0], wys5[3, 0], wys5[4, 0], wys5[5, 0]);
-            sw3.WriteLine("Xs={0:f5}, Ys={1:f5}, Zs={2:f5}, Phi={3:f5}, Omega={4:f5}, Kappa={5:f5}", wys6[0, 0], wys6[1, 0], wys6[2, 0], wys6[3, 0], wys6[4, 0], wys6[5, 0]);
-            sw3.Close();
+            Save_wfwys(pathSave3, wys1, wys2, wys3, wys4, wys5, wys6);
             //输出加密点
             StreamWriter sw4 = new StreamWriter(pathSave4);
             sw4.WriteLine("加密点坐标计算结果（单位mm）：");
