@@ -15,7 +15,7 @@ namespace Handy_Calculator.Tests
         }
 
         [Fact]
-        public void StartShowsTheNoteThenTheMainWindowWithItsMenus()
+        public void StartShowsTheNoteThenTheMainWindowWithItsMenusAndCtrlEExits()
         {
             var menus = new List<string>();
             var closer = new Timer { Interval = 100 };
@@ -27,7 +27,7 @@ namespace Handy_Calculator.Tests
                         closer.Stop();
                         menus.Add(f.Text);
                         foreach (ToolStripItem item in UI.Field<MenuStrip>(f, "menuStrip1").Items) menus.Add(item.Text);
-                        f.Close();
+                        Key((Main)f, Keys.E);
                         break;
                     }
             };
@@ -47,7 +47,7 @@ namespace Handy_Calculator.Tests
         }
 
         [Fact]
-        public void EditorOpensSavesSavesAsClosesAndExitsFromMenusAndKeys()
+        public void EditorOpensSavesSavesAsAndClosesFromMenusAndKeys()
         {
             string path = Path.GetFullPath("main_open.txt"), copy = Path.GetFullPath("main_copy.txt");
             File.WriteAllText(path, "1 2 3");
@@ -68,9 +68,6 @@ namespace Handy_Calculator.Tests
             Assert.Equal("", Common.Helpfp);
             UI.Run(() => UI.Field<ToolStripMenuItem>(main, "打开ToolStripMenuItem").PerformClick(), copy);
             Assert.Equal("4 5 6", rT.Text.TrimEnd());
-            main.Show();
-            Key(main, Keys.E);
-            Assert.True(main.IsDisposed || !main.Visible);
         }
 
         [Fact]

@@ -14,7 +14,7 @@ namespace Handy_Calculator.Tests
         public static List<string> Run(Action action, params string[] files)
         {
             var answers = new Queue<string>(files);
-            var answered = new HashSet<Form>();
+            var answered = new Dictionary<Form, string>();
             var seen = new List<string>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -24,7 +24,8 @@ namespace Handy_Calculator.Tests
                     if (!f.Modal) continue;
                     if (f.GetType().FullName.EndsWith("DialogForm"))
                     {
-                        if (answered.Add(f)) AnswerFileDialog(f, answers.Dequeue());
+                        if (!answered.ContainsKey(f)) answered[f] = answers.Dequeue();
+                        AnswerFileDialog(f, answered[f]);
                         continue;
                     }
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
