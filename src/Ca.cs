@@ -188,18 +188,18 @@ namespace Handy_Calculator
             ListView lvV = ZB_Transform.w2.LV_V;
             int m = V.Rows;
             // Residuals are scaled to millimetres before cigm is computed, so cigm is in
-            // squared-millimetre units.
+            // millimetres.
             for (int i = 0; i < m; V[i, 0] = V[i, 0] * 1000, i++) ;
             M2LV(V, lvV, 2, sa);
 
-            cigm = (V.Transpose() * V)[0, 0] / r;
+            cigm = Math.Sqrt((V.Transpose() * V)[0, 0] / r);
             string str = "";
             str += "四参数转换完成，结果如下：\n\n";
             str += "四参数：\n";
             str += string.Format("DX = {0} m\n", x[0, 0]);
             str += string.Format("DY = {0} m\n", x[1, 0]);
             str += string.Format("DR = {0} \"\n", x[2, 0] * Common.ro);
-            str += string.Format("DK = {0} ppm\n", (x[3, 0] - 1) * 10000000);
+            str += string.Format("DK = {0} ppm\n", (x[3, 0] - 1) * 1000000);
             str = str + 2 * l + ", " + r + "条件数 n 冗余度 r\n"
                 + cigm + "   单位权中误差\n\n"+"改正数如下(mm)：\n";
 
@@ -411,7 +411,7 @@ namespace Handy_Calculator
                 + C[1, 0] + "m   源坐标重心 \n";
             str = str + "X0 = " + C[12, 0] + "m Y0 = "
                 + C[13, 0] + "m   目标坐标重心 \n\n";
-            str = str + 3 * l + ", " + r + "条件数 n 冗余度 r\n"
+            str = str + 2 * l + ", " + r + "条件数 n 冗余度 r\n"
                 + cigm + "   单位权中误差\n\n" + "改正数如下(mm)：\n";
 
             int ll = lvV.Items.Count;
@@ -542,7 +542,7 @@ namespace Handy_Calculator
             ListView lvV = ZB_Transform.w2.LV_V;
             M2LV(V, lvV, 3,sa);
 
-            cigm = (V.Transpose() * V)[0, 0] / r;
+            cigm = Math.Sqrt((V.Transpose() * V)[0, 0] / r);
             string str = "";
             str += "七参数转换完成，结果如下：\n\n";
             str += "七参数：\n";
@@ -552,7 +552,7 @@ namespace Handy_Calculator
             str += string.Format("RX = {0} \"\n", X[3, 0] * Common.ro);
             str += string.Format("RY = {0} \"\n", X[4, 0] * Common.ro);
             str += string.Format("RZ = {0} \"\n", X[5, 0] * Common.ro);
-            str += string.Format("DK = {0} ppm\n", (X[6, 0] - 1) * 10000000);
+            str += string.Format("DK = {0} ppm\n", (X[6, 0] - 1) * 1000000);
             str = str + 3 * l + ", " + r + "条件数 n 冗余度 r\n"
                 + cigm + "   单位权中误差\n\n"+"改正数如下(mm)：\n";
 
@@ -671,7 +671,7 @@ namespace Handy_Calculator
             ListView lvV = ZB_Transform.w2.LV_V;
             M2LV(V, lvV, 3,sa);
 
-            cigm = (V.Transpose() * V)[0, 0] / r;
+            cigm = Math.Sqrt((V.Transpose() * V)[0, 0] / r);
             string str = "";
             str += "六参数转换完成，结果如下：\n\n";
             str += "六参数：\n";

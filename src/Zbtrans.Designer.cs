@@ -36,6 +36,7 @@ namespace Handy_Calculator
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.MenuItem_ZB = new System.Windows.Forms.ToolStripMenuItem();
             this.MenuItem_GS = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.Conse = new System.Windows.Forms.RichTextBox();
             this.Clear_Log = new System.Windows.Forms.Button();
             this.Save_Log = new System.Windows.Forms.Button();
@@ -51,7 +52,8 @@ namespace Handy_Calculator
             this.gpbwindow.Text = "Work Space";
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MenuItem_ZB,
-            this.MenuItem_GS});
+            this.MenuItem_GS,
+            this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(850, 25);
@@ -65,6 +67,10 @@ namespace Handy_Calculator
             this.MenuItem_GS.Size = new System.Drawing.Size(68, 21);
             this.MenuItem_GS.Text = "格式转换";
             this.MenuItem_GS.Click += new System.EventHandler(this.普通计算器ToolStripMenuItem_Click);
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            this.helpToolStripMenuItem.Size = new System.Drawing.Size(47, 21);
+            this.helpToolStripMenuItem.Text = "Help";
+            this.helpToolStripMenuItem.Click += new System.EventHandler(this.helpToolStripMenuItem_Click);
             this.Conse.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Conse.Location = new System.Drawing.Point(648, 219);
             this.Conse.Name = "Conse";
@@ -119,6 +125,7 @@ namespace Handy_Calculator
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem MenuItem_GS;
         private System.Windows.Forms.ToolStripMenuItem MenuItem_ZB;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.Button Clear_Log;
         private System.Windows.Forms.Button Save_Log;
         private System.Windows.Forms.SaveFileDialog Log_Save;

@@ -50,9 +50,8 @@ namespace Handy_Calculator
                 Point p = pt[i];
                 double L, H, Q;
                 B0 = 0;
-                // Atan of y/x only gives -90..90 degrees, so points with negative x come back with
-                // a longitude off by 180 degrees; x = 0 divides by zero.
-                L = Math.Atan(p.y / p.x);
+                // Atan2 keeps the quadrant, so longitudes beyond ±90 degrees come back right.
+                L = Math.Atan2(p.y, p.x);
                 B = Math.Atan(p.z / Math.Sqrt(P(p.x, 2) + P(p.y, 2)));
                 // Fixed-point iteration on latitude in radians; it stops once two successive
                 // values differ by no more than 1e-9 rad, about 6 mm on the ground.
@@ -235,10 +234,10 @@ namespace Handy_Calculator
             {
                 Point p = pt[i];
                 // Input x is latitude and y longitude, both in degrees; the zone number is stored
-                // in z and every name is set to "0".
+                // in z.
                 double[] xyz = GSTY_Z(p.x, p.y, dd, mod);
                 //输出结果
-                ptn[i] = new Point(xyz[0], xyz[1], xyz[2], "0");
+                ptn[i] = new Point(xyz[0], xyz[1], xyz[2], p.name);
             }
             return ptn;
         }
@@ -315,7 +314,7 @@ namespace Handy_Calculator
                 Point p = pt[i];
                 double[] bl = GSTY_F(p.x, p.y,mod);
                 //输出结果
-                ptn[i] = new Point(bl[0], bl[1], 0, "0");
+                ptn[i] = new Point(bl[0], bl[1], 0, p.name);
             }
             return ptn;
         }
