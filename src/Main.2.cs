@@ -268,7 +268,7 @@ namespace Handy_Calculator
                     direction = q[m];
                     break;
                 }
-                if (q[m] != null)
+                if (q[m] != null && !q[m].Visisted)
                 {
                     // Each while runs at most once, because of the break, and acts as an if with a
                     // bounds guard. The bound is checked first so that q[m-k1] is never read out
