@@ -58,9 +58,8 @@ namespace Handy_Calculator.Tests
         static string Fit(ZB_Transform w, string rb, double[][] src, double[][] tgt, int nPar, double tol = 0.001)
         {
             foreach (string lv in new[] { "LV_Y", "LV_M", "LV_V", "LV_C" }) UI.Click(w, lv + "_DoubleClick");
-            // The file dialogs of 源坐标：/目标坐标： hand their file to Ca.T2LV.
-            Ca.T2LV(Pts("y.txt", src), w.LV_Y);
-            Ca.T2LV(Pts("m.txt", tgt), w.LV_M);
+            UI.Run(() => UI.Click(w, "B_YZB_Click"), Pts("y.txt", src));
+            UI.Run(() => UI.Click(w, "B_MZB_Click"), Pts("m.txt", tgt));
             Header(w, "LV_Y");
             Header(w, "LV_M");
             UI.Field<RadioButton>(w, rb).Checked = true;
@@ -94,10 +93,13 @@ namespace Handy_Calculator.Tests
             Near(Four(src[1]).Take(2).ToArray(), Nums(w.LV_M.Items[1].SubItems[1].Text), 1e-6);
             Header(w, "LV_Y");
             Assert.Empty(w.LV_Y.CheckedItems);
-            // Save's dialog hands its file to Ca.LV2T.
-            string saved = Path.GetFullPath("zb_save4.txt");
-            Ca.LV2T(saved, w.LV_M);
+            string saved = Path.GetFullPath("zb_save4.txt"), log = Path.GetFullPath("zb_log.txt");
+            File.Delete(saved);
+            File.Delete(log);
+            Assert.Contains("Save file OK!", UI.Run(() => UI.Click(w, "MSave_Click"), saved));
             Assert.Equal(w.LV_M.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text), File.ReadAllLines(saved));
+            UI.Run(() => UI.Click(zb, "Save_Log_Click"), log);
+            Assert.Equal(zb.Conse.Text, File.ReadAllText(log));
             UI.Click(zb, "Clear_Log_Click");
             Assert.Equal("", zb.Conse.Text);
             zb.Close();
@@ -145,9 +147,9 @@ namespace Handy_Calculator.Tests
         static string Gs(GS_Transform g, string type, string input)
         {
             string output = Path.GetFullPath("zb_" + type + ".txt");
-            // What the dialogs of 源坐标：/目标坐标： set.
-            UI.Field<RichTextBox>(g, "rTy").Text = Read.T2rT(input);
-            UI.Field<TextBox>(g, "M_LG").Text = output;
+            File.Delete(output);
+            UI.Run(() => UI.Click(g, "B_YZB_Click"), input);
+            UI.Run(() => UI.Click(g, "B_MZB_Click"), output);
             UI.Field<ComboBox>(g, "cBxs").Text = type;
             Assert.Equal(new[] { type.Split('_')[0] + " OK!", "Write File OK!" }, UI.Run(() => UI.Click(g, "Go_Click")));
             Assert.Equal(UI.Field<RichTextBox>(g, "rTm").Text, File.ReadAllText(output));
