@@ -26,7 +26,9 @@ namespace Handy_Calculator.Tests
         static string[] Traverse(string text)
         {
             var form = new ZDX();
-            UI.Field<RichTextBox>(form, "rT").Text = text;
+            string path = Path.GetFullPath("traverse.txt");
+            File.WriteAllText(path, text);
+            UI.Run(() => UI.Click(form, "Open_Click"), path);
             UI.Click(form, "Go_Click");
             return UI.Field<RichTextBox>(form, "rT").Text.Split('\n');
         }
