@@ -120,12 +120,13 @@ namespace Handy_Calculator
         {
             string[] sArry, parseString;
             // "." also counts as a separator, so "30.30.36" parses like 30°30'36". There must be
-            // at least three numeric fields.
+            // at least three numeric fields; a fourth is the decimal part of the seconds, as in
+            // 30°30'36.5" from ToString.
             parseString = new string[] { " ", ",", ".", "°", "'", "\"" };
             sArry = str.Split(parseString, StringSplitOptions.RemoveEmptyEntries);
             this.d = int.Parse(sArry[0]);
             this.f = int.Parse(sArry[1]);
-            this.m = double.Parse(sArry[2]);
+            this.m = double.Parse(sArry.Length > 3 ? sArry[2] + "." + sArry[3] : sArry[2]);
             this.rad = (d + f / 60.0 + m / 3600.0) * Math.PI / 180;
             this.ad = this.rad * 180 / Math.PI;
         }
@@ -251,7 +252,8 @@ namespace Handy_Calculator
         public static bool operator ==(Angle m1, Angle m2)
         {
             // rad values are compared exactly, so angles that look equal in degrees and minutes
-            // can differ by rounding. 0 and 2*PI also count as different.
+            // can differ by rounding. 0 and 2*PI also count as different. A null equals only null.
+            if (ReferenceEquals(m1, null) || ReferenceEquals(m2, null)) return ReferenceEquals(m1, m2);
             return m1.rad == m2.rad;
         }
 
@@ -268,6 +270,7 @@ namespace Handy_Calculator
         //重载！=
         public static bool operator !=(Angle m1, Angle m2)
         {
+            if (ReferenceEquals(m1, null) || ReferenceEquals(m2, null)) return !ReferenceEquals(m1, m2);
             return m1.rad != m2.rad;
         }
 

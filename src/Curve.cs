@@ -148,6 +148,7 @@ namespace Handy_Calculator
                 g.DrawString(Yd[i].name, f, Brushes.Red, H[i].X - 5f, H[i].Y + 5f);
             }
             g.Dispose();
+            p1.Dispose(); p2.Dispose(); p3.Dispose(); f.Dispose();
         }
         /// <summary>
         /// This mirrors SCa for the spiral panel. The added Ls is the spiral length.
@@ -249,6 +250,7 @@ namespace Handy_Calculator
                 g.DrawString(Yd[i].name, f, Brushes.Red, H[i].X - 5f, H[i].Y + 5f);
             }
             g.Dispose();
+            p1.Dispose(); p2.Dispose(); p3.Dispose(); f.Dispose();
         }
         private void Go_Click(object sender, EventArgs e)
         {
@@ -258,13 +260,13 @@ namespace Handy_Calculator
 
         private void Control_Click(object sender, EventArgs e)
         {
-            // The window grows by 400 in 11 steps of 40, from 812 to 1212 wide. Sleep runs on the
-            // UI thread, so the form is blocked for about 330 ms.
-            int n = 400; //size difference
+            // The window grows by 440 in 11 steps of 44, from the 776 set in Curve_Load to 1216
+            // wide. Sleep runs on the UI thread, so the form is blocked for about 330 ms.
+            int n = 440; //size difference
             int dt = n / 10;
             for (int i = 0; i < 11; ++i)
             {
-                Size = new Size(812 + dt * i, 492);
+                Size = new Size(776 + dt * i, 492);
                 System.Threading.Thread.Sleep(30);
             }
             Control.Visible = false;
@@ -273,12 +275,12 @@ namespace Handy_Calculator
 
         private void Control1_Click(object sender, EventArgs e)
         {
-            // This shrinks by 40 per step, from 1176 to 776, which is the width set in Curve_Load.
-            int n = -400; //size difference
+            // This shrinks by 44 per step, from 1216 to 776, which is the width set in Curve_Load.
+            int n = -440; //size difference
             int dt = n / 10;
             for (int i = 0; i < 11; ++i)
             {
-                Size = new Size(1176 + dt * i, 492);
+                Size = new Size(1216 + dt * i, 492);
                 System.Threading.Thread.Sleep(30);
             }
             Control1.Visible = false;

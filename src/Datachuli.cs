@@ -16,8 +16,8 @@ namespace Handy_Calculator
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Title = "打开需数据预处理的文本文件";
             openFileDialog.Filter = "文本文件(*.txt)|*.txt|DAT 文件(*.dat)|*.dat|所有文件(*.*)|*.*";
-            openFileDialog.ShowDialog();
-            tBInput.Text = Read.T2rT(openFileDialog.FileName);
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
+                tBInput.Text = Read.T2rT(openFileDialog.FileName);
         }
 
         /// <summary>

@@ -59,8 +59,9 @@ namespace Handy_Calculator
                 double a0 = 0;
                 // Takes the smaller of the two scale factors so that both axes fit inside (w-20)
                 // by (h-20). Example: w=420, h=320, ax1=170, ay1=110 gives 400/170 against
-                // 300/110, so a0 is about 2.35.
+                // 300/110, so a0 is about 2.35. With mod 2 the north extent ax1 is fitted to h.
                 if ((w - 20) / ax1 > (h - 20) / ay1) a0 = (h - 20) / ay1; else a0 = (w - 20) / ax1;
+                if (mod == 2) a0 = Math.Min((h - 20) / ax1, (w - 20) / ay1); //mod=2: X(北)竖向配h, Y(东)横向配w
                 // The names are crossed on purpose. y1 comes from the survey x (north) and x1 from
                 // the survey y (east), so north ends up vertical.
                 y1[i] = (float)((dx[i]) * a0);

@@ -14,8 +14,8 @@ namespace Handy_Calculator
         private void OK_Click(object sender, EventArgs e)
         {
             // On empty text only the message appears. Common.gsP0 keeps its previous value, and
-            // the dialog still hides below.
-            if (textBox1.Visible && string.IsNullOrEmpty(textBox1.Text)) MessageBox.Show("站点信息不能为空！");
+            // the dialog stays open for the station.
+            if (textBox1.Visible && string.IsNullOrEmpty(textBox1.Text)) { MessageBox.Show("站点信息不能为空！"); return; }
             else if (textBox1.Visible)
             {
                 Common.gsP0 = textBox1.Text;

@@ -24,7 +24,7 @@ namespace Handy_Calculator
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Filter = "*.*|*.*";
-            openFileDialog.ShowDialog();
+            if (openFileDialog.ShowDialog() != DialogResult.OK) return;
             Y_LG.Text = openFileDialog.FileName;
             rTy.Text = Read.T2rT(Y_LG.Text);
         }
@@ -89,7 +89,7 @@ namespace Handy_Calculator
                     break;
                 }
             }
-           // Only Xyz2Neu, Neu2Xyz and BL2xy_GZ set up fz1; other types show it as last set up.
+           // Only Xyz2Neu, Neu2Xyz, BL2xy_GZ and xy2BL_GF set up fz1; other types show it as last set up.
            if (mod1 == 2 || mod1 == 3)//需要辅助坐标
            {
                fz1.Text = "请输入站点信息：xyzBL!";
@@ -97,7 +97,7 @@ namespace Handy_Calculator
                fz1.gB.Visible = false;
            }
             
-           else if (mod1 == 4)//需要辅助带宽信息
+           else if (mod1 == 4 || mod1 == 5)//需要辅助带宽信息
             {
                 fz1.Text = "请选择3°带或6°带!";
                 fz1.textBox1.Visible = false;

@@ -13,8 +13,8 @@ namespace Handy_Calculator
         {
 
             byte[] seed = new byte[4];
-            System.Security.Cryptography.RNGCryptoServiceProvider rngp = new System.Security.Cryptography.RNGCryptoServiceProvider();
-            rngp.GetBytes(seed);
+            using (System.Security.Cryptography.RNGCryptoServiceProvider rngp = new System.Security.Cryptography.RNGCryptoServiceProvider())
+                rngp.GetBytes(seed);
 
             double baseValue = System.Math.Abs(System.BitConverter.ToInt32(seed, 0)) / 100.0;
 
@@ -75,13 +75,13 @@ namespace Handy_Calculator
             // If R is shorter than half of |p1p2|, the discriminant is negative and both points
             // become NaN.
             double xx1 = (-b3 + Math.Sqrt(b3 * b3 - 4 * a3 * c3)) / 2 / a3;
-            if (zz == 1)
+            if (zz == 2)
                 pp[0] = new Point(xx1, c1 - k1 * xx1, 0, "0");
             else
                 pp[0] = new Point(c1 - k1 * xx1, xx1, 0, "0");//得到交点1
 
             xx1 = (-b3 - Math.Sqrt(b3 * b3 - 4 * a3 * c3)) / 2 / a3;
-            if (zz == 1)
+            if (zz == 2)
                 pp[1] = new Point(xx1, c1 - k1 * xx1, 0, "0");
             else
                 pp[1] = new Point(c1 - k1 * xx1, xx1, 0, "0");//得到交点2
@@ -99,7 +99,7 @@ namespace Handy_Calculator
             Point[] ptt = Point.ZXH(Pt);
             Point cen = new Point(0, 0, 0, "0");
             Point[] chk = YS(R, ptt[0], ptt[1]);
-            if ((ptt[Num - 1].Dis(chk[0]) - R) > (ptt[Num - 1].Dis(chk[1]) - R))
+            if (Math.Abs(ptt[Num - 1].Dis(chk[0]) - R) > Math.Abs(ptt[Num - 1].Dis(chk[1]) - R))
                 cen = chk[1];
             else
                 cen = chk[0];
@@ -306,7 +306,7 @@ namespace Handy_Calculator
             double a0 = -a1 / (b1 + c1 * b3);
             double A = 1 + a0 * a0 + b3 * b3 * a0 * a0;
             double B = -x0 * 2 - y0 * 2 * a0 - 2 * z0 * b3 * a0 + 2 * a3 * a0 + 2 * (c3 + b3 * a3) * b3 * a0;
-            double C = p1.Dis2To0() - 2 * y0 * a3 - 2 * z0 * (c3 + b3 * a3) + a3 * a3 + (c3 + b3 * a3) * (c3 + b3 * a3);
+            double C = p1.Dis2To0() - 2 * y0 * a3 - 2 * z0 * (c3 + b3 * a3) + a3 * a3 + (c3 + b3 * a3) * (c3 + b3 * a3) - R * R;
             double xx1 = (-B + Math.Sqrt(B * B - 4 * A * C)) / 2 / A;
             double yy1 = a3 + a0 * xx1;
             double zz1 = c3 + b3 * yy1;
@@ -352,7 +352,7 @@ namespace Handy_Calculator
                     A[i, 2] = 2 * (zz - c);
                     // The fourth column is the partial derivative with respect to R, so X0[3] is
                     // the radius correction.
-                    A[i, 3] = 2 * R;
+                    A[i, 3] = -2 * R;
                     B[i, 0] = 2 * xx * a + 2 * b * yy + 2 * c * zz - pt[i].Dis2To0() - cen.Dis2To0() + R * R;
                 }
                 NSMatrix.Matrix temp1 = A.Transpose() * A;

@@ -21,11 +21,12 @@ namespace Handy_Calculator
         #region [1]新建
 
         /// <summary>
-        /// Clears the text and the path label but leaves Common.Helpfp as it is, so a later Save
-        /// writes the new text to the last opened file.
+        /// Clears the text, the path label and Common.Helpfp, so the new text is saved only through
+        /// Save As.
         /// </summary>
         private void New_Click(object sender, EventArgs e)
         {
+            Common.Helpfp = "";
             this.rT.Text = "";
             this.label1.Text = "";
         }
@@ -111,6 +112,7 @@ namespace Handy_Calculator
             if (!Read.BeforRead(path))
                 return;
             label1.Text = path;
+            Common.Helpfp = path;
 
             // FileMode.Create truncates whatever OpenFile left, so the file ends up holding only
             // the editor text.

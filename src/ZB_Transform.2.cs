@@ -23,7 +23,7 @@ namespace Handy_Calculator
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "*.txt|*.txt";
             openFileDialog1.DefaultExt = "txt";
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
             Y_LG.Text = openFileDialog1.FileName;
             Ca.T2LV(Y_LG.Text, LV_Y);
         }
@@ -33,7 +33,7 @@ namespace Handy_Calculator
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "*.txt|*.txt";
             openFileDialog1.DefaultExt = "txt";
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
             M_LG.Text = openFileDialog1.FileName;
             Ca.T2LV(M_LG.Text, LV_M);
         }
@@ -128,7 +128,7 @@ namespace Handy_Calculator
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "*.txt|*.txt";
             openFileDialog1.DefaultExt = "txt";
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
             Ca.T2LV(openFileDialog1.FileName, LV_Y);
         }
 

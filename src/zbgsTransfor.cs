@@ -255,9 +255,9 @@ namespace Handy_Calculator
                 double cosBf = Math.Cos(Bf1);
                 double sinBf = Math.Sin(Bf1);
                 Bf0 = (x + tq[1] * sinBf * cosBf + tq[2] * P(sinBf, 3) * cosBf + tq[3] * P(sinBf, 5) * cosBf) / a;
-                // The difference is signed and the bound 1e-30 is far below double precision, so
-                // the loop ends as soon as the estimate stops growing.
-                if ((Bf0 - Bf) < Math.Pow(0.1,30))
+                // The bound 1e-30 is far below double precision, so the loop ends as soon as the
+                // estimate stops growing in size, north or south of the equator.
+                if ((Math.Abs(Bf0) - Math.Abs(Bf)) < Math.Pow(0.1,30))
                 {
                     break;
                 }
@@ -293,8 +293,8 @@ namespace Handy_Calculator
             bff=bff-(th / (2 * M * eta)) * y * y;
             bff=bff+(th / (24 * M * P(eta, 3))) * (5 + 3 * th * th + n * n - 9 * n * n * th * th) * P(y , 4);
             bff=bff-(th / (720 * M * P(eta, 5))) * (61 + 90 * th * th + 45 * P(th, 4)) * P(y, 6);
-            // L is only the longitude difference from the central meridian; no zone meridian is
-            // added back, so bl0[1] is relative.
+            // L is only the longitude difference from the central meridian; xy2BL adds the zone's
+            // meridian back.
             L=L+(1 / (eta * cosBf)) * y - (1 / (6 * P(eta, 3) * cosBf)) * (1 + 2 * th * th + n * n) * P(y, 3);
             L = L + (1 / (120 * P(eta, 5) * cosBf)) * (5 + 28 * th * th + 24 * P(th, 4) + 6 * n * n + 8 * n * n * th * th) * P(y, 5);
             Angle bf = new Angle(bff);
@@ -305,7 +305,7 @@ namespace Handy_Calculator
             return bl0;
         }
         //高斯投影反算转换
-        public static Point[] xy2BL(Point[] pt,int mod=1)
+        public static Point[] xy2BL(Point[] pt, int dd = 6, int mod=1)
         {
             int n = pt.Length;
             Point[] ptn = new Point[n];
@@ -313,8 +313,10 @@ namespace Handy_Calculator
             {
                 Point p = pt[i];
                 double[] bl = GSTY_F(p.x, p.y,mod);
+                // z holds the zone number, as BL2xy writes it; its central meridian is added back.
+                double L0 = (dd == 6) ? 6 * p.z - 3 : 3 * p.z;
                 //输出结果
-                ptn[i] = new Point(bl[0], bl[1], 0, p.name);
+                ptn[i] = new Point(bl[0], bl[1] + L0, 0, p.name);
             }
             return ptn;
         }
@@ -339,7 +341,7 @@ namespace Handy_Calculator
                 case 2: ptn = Xyz2Neu(pt, dbp); MessageBox.Show("Xyz2Neu OK!"); break;
                 case 3: ptn = Neu2Xyz(pt, dbp); MessageBox.Show("Neu2Xyz OK!"); break;
                 case 4: ptn = BL2xy(pt,Common.ddd,mod); MessageBox.Show("BL2xy OK!"); break;
-                case 5: ptn = xy2BL(pt, mod); MessageBox.Show("xy2BL OK!"); break;
+                case 5: ptn = xy2BL(pt, Common.ddd, mod); MessageBox.Show("xy2BL OK!"); break;
                 default: st2 = "Error! 没有这个转换类型!"; MessageBox.Show(st2); return st2;
             }
             // With mod2 equal to 1 the point names are written out; otherwise the row index stands

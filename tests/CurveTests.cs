@@ -138,7 +138,7 @@ namespace Handy_Calculator.Tests
             using (var c = Open(false, Go(new double[] { 1000, 1000 }, 200, Al - A), true, true, "3+000\n3+200"))
             {
                 UI.Click(c, "Control_Click");
-                Assert.Equal(1212, c.Width);
+                Assert.Equal(1216, c.Width);
                 Assert.True(UI.Field<Button>(c, "Control1").Visible);
                 UI.Click(c, "Go_Click");
                 // The points SDraw sketches: JD, DX, ZY, YZ, the stations and both tangent ends (2·ZY−JD, 2·YZ−JD).
@@ -151,6 +151,16 @@ namespace Handy_Calculator.Tests
                 var H = (PointF[])zb.Invoke(null, new object[] { pts.ToArray(), pB, new double[] { R }, 2 });
                 for (int i = 0; i < pts.Count; i++)
                     Assert.True(H[i].X >= 0 && H[i].X <= pB.Width && H[i].Y >= 0 && H[i].Y <= pB.Height, $"point {i} at {H[i]} outside {pB.Size}");
+                // SDraw's arc (left turn: YZ to ZY, k = 2) is centred r from both ends and sqrt(r² + T²) from JD; k = 1 takes the other centre.
+                double r = H[pts.Count].X;
+                var ycenter = typeof(Curve).Assembly.GetType("Handy_Calculator.GetCenter").GetMethod("Ycenter");
+                foreach (int k in new[] { 2, 1 })
+                {
+                    var cen = (Point)ycenter.Invoke(null, new object[] { r, new Point(H[3]), new Point(H[2]), k });
+                    Assert.Equal(r, cen.Dis(new Point(H[2])), 6);
+                    Assert.Equal(r, cen.Dis(new Point(H[3])), 6);
+                    if (k == 2) Assert.Equal(Math.Sqrt(r * r + r * r * T * T / R / R), cen.Dis(new Point(H[0])), 2);
+                }
                 UI.Click(c, "Control1_Click");
                 Assert.Equal(776, c.Width);
                 Assert.True(UI.Field<Button>(c, "Control").Visible);

@@ -21,6 +21,9 @@ namespace Handy_Calculator.Tests
             cbOut.SelectedIndex = 1;
             UI.Click(form, "processing_Click");
             Assert.Equal("A 1 2\nB 3 4\n", result.Text);
+            // Cancelling the open dialog keeps the loaded text.
+            Assert.Empty(UI.Run(() => UI.Click(form, "InPut_Click"), (string)null));
+            Assert.Equal("A,1,2\n\nB,3,,4\n", UI.Field<RichTextBox>(form, "tBInput").Text);
 
             UI.Field<RichTextBox>(form, "tBInput").Text = "a;b:c\nd:e";
             cbIn.SelectedIndex = -1;

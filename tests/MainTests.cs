@@ -61,13 +61,21 @@ namespace Handy_Calculator.Tests
             Assert.Equal("4 5 6", File.ReadAllText(path).TrimEnd());
             UI.Run(() => UI.Field<ToolStripMenuItem>(main, "SaveAS").PerformClick(), copy);
             Assert.Equal("4 5 6", File.ReadAllText(copy).TrimEnd());
+            // Save now writes to the file saved as, and after New to no file at all.
+            rT.Text = "7 8 9";
+            Assert.Contains("Save file OK!", UI.Run(() => Key(main, Keys.S)));
+            Assert.Equal("7 8 9", File.ReadAllText(copy).TrimEnd());
+            Assert.Equal("4 5 6", File.ReadAllText(path).TrimEnd());
             Key(main, Keys.N);
             Assert.Equal("", rT.Text);
-            Assert.Equal(path, Common.Helpfp);
+            rT.Text = "new";
+            Assert.Contains("Sorry, you can't save, you can save as...", UI.Run(() => Key(main, Keys.S)));
+            Assert.Equal("7 8 9", File.ReadAllText(copy).TrimEnd());
+            UI.Run(() => UI.Field<ToolStripMenuItem>(main, "打开ToolStripMenuItem").PerformClick(), copy);
             UI.Field<ToolStripMenuItem>(main, "关闭ToolStripMenuItem").PerformClick();
             Assert.Equal("", Common.Helpfp);
             UI.Run(() => UI.Field<ToolStripMenuItem>(main, "打开ToolStripMenuItem").PerformClick(), copy);
-            Assert.Equal("4 5 6", rT.Text.TrimEnd());
+            Assert.Equal("7 8 9", rT.Text.TrimEnd());
         }
 
         [Fact]

@@ -132,6 +132,8 @@ namespace Handy_Calculator.Tests
             var w = zb.w2;
             Ca.T2LV(Pts("y.txt", new[] { 1.0, 2, 3 }, new[] { 4.0, 5, 6 }), w.LV_Y);
             Ca.T2LV(Pts("m.txt", new[] { 1.0, 2, 3 }), w.LV_M);
+            Assert.Empty(UI.Run(() => UI.Click(w, "B_YZB_Click"), (string)null));
+            Assert.Equal(2, w.LV_Y.Items.Count);
             Header(w, "LV_Y");
             Header(w, "LV_M");
             Assert.Equal(new[] { "Sorry! 源坐标与目标坐标点数应该一致且都不能为零！" }, UI.Run(() => UI.Click(w, "B_GO_Click")));
@@ -222,7 +224,12 @@ namespace Handy_Calculator.Tests
                 else Near(new[] { -y6, 40 }, Row(xy, 1).Skip(1), 1e-6);
             }
             string back = Gs(zb.w1, "xy2BL_GF", xy);
-            Near(new[] { 30.0, 0, 0, 30, -1.5, 0 }, Row(back).Concat(Row(back, 1)), 1e-8);
+            Near(new[] { 30.0, 117, 0, 30, 118.5, 0 }, Row(back).Concat(Row(back, 1)), 1e-8);
+            // Cancelling the open dialog keeps the source text.
+            var rTy = UI.Field<RichTextBox>(zb.w1, "rTy");
+            string src = rTy.Text;
+            Assert.Empty(UI.Run(() => UI.Click(zb.w1, "B_YZB_Click"), (string)null));
+            Assert.Equal(src, rTy.Text);
             zb.Close();
         }
 

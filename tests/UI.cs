@@ -7,7 +7,7 @@ namespace Handy_Calculator.Tests
 {
     /// <summary>
     /// Runs a piece of the program and closes every modal message box it opens, keeping their texts.
-    /// Each file dialog it opens is answered with the next of the given paths.
+    /// Each file dialog it opens is answered with the next of the given paths; a null path cancels it.
     /// </summary>
     static class UI
     {
@@ -45,7 +45,7 @@ namespace Handy_Calculator.Tests
             foreach (Control c in dialog.Controls)
             {
                 if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) c.Text = path;
-                if (c is Button && (c.Text == "Open" || c.Text == "Save")) ok = (Button)c;
+                if (c is Button && (path == null ? c.Text == "Cancel" : c.Text == "Open" || c.Text == "Save")) ok = (Button)c;
             }
             ok.PerformClick();
         }
