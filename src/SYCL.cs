@@ -950,6 +950,7 @@ namespace Handy_Calculator
                 tempstr0 = sr0.ReadLine();
                 i++;
             } while (tempstr0 != null);
+            sr0.Close();
             return i;
         }
         public static string[] ReadFile(string path) //<读取txt文件内容>
@@ -966,6 +967,7 @@ namespace Handy_Calculator
                 tempstr = sr.ReadLine();
                 i++;
             } while (tempstr != null);
+            sr.Close();
             return tempstrarr;
         }
         public static void Save_wfwys(string pathSave3, double[,] wys1, double[,] wys2, double[,] wys3, double[,] wys4, double[,] wys5, double[,] wys6)//输出六张相片外方位元素
@@ -1300,26 +1302,26 @@ namespace Handy_Calculator
             double[] y555 = new double[124];
             double[] x666 = new double[124];
             double[] y666 = new double[124];
-            x111 = x11.Except(x11s).ToArray();
-            y111 = y11.Except(y11s).ToArray();
-            x222 = x22.Except(x22s).ToArray();
-            y222 = y22.Except(y22s).ToArray();
-            x333 = x33.Except(x33s).ToArray();
-            y333 = y33.Except(y33s).ToArray();
-            x444 = x44.Except(x44s).ToArray();
-            y444 = y44.Except(y44s).ToArray();
-            x555 = x55.Except(x55s).ToArray();
-            y555 = y55.Except(y55s).ToArray();
-            x666 = x66.Except(x66s).ToArray();
-            y666 = y66.Except(y66s).ToArray();
+            x111 = x11.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            y111 = y11.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            x222 = x22.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            y222 = y22.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            x333 = x33.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            y333 = y33.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            x444 = x44.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            y444 = y44.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            x555 = x55.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            y555 = y55.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            x666 = x66.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            y666 = y66.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
             double[] X1 = new double[124];
             double[] Y1 = new double[124];
             double[] Z1 = new double[124];
             string[] cctp = new string[124];
-            X1 = x77.Except(x77s).ToArray();
-            Y1 = y77.Except(y77s).ToArray();
-            Z1 = z77.Except(z77s).ToArray();
-            cctp = chr.Except(chrs).ToArray();
+            X1 = x77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            Y1 = y77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            Z1 = z77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            cctp = chr.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
 
             progressBar1.Value += 10;
             double Xs = 0;

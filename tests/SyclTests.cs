@@ -61,13 +61,18 @@ namespace Handy_Calculator.Tests
         [Fact]
         public void NoAdjustsTheBlockAndWritesThreeFiles()
         {
+            string points = Path.Combine("data", "SYCL", "物点坐标.TXT");
+            string given = File.ReadAllText(points);
             try
             {
+                var truth = Lines("物点坐标.TXT").Select(Fields).ToDictionary(f => f[0], f => f.Skip(1).Select(double.Parse).ToArray());
+                // Tie points are unknown, so they are listed with equal coordinates; only the eight control points are read.
+                string[] control = { "4201", "4211", "2201", "2209", "4509", "4601", "2601", "2609" };
+                File.WriteAllLines(points, File.ReadAllLines(points).Select((l, k) => k == 0 || control.Contains(Fields(l)[0]) ? l : Fields(l)[0] + "   0.000   0.000   0.000"));
                 var sycl = new SYCL();
                 Go(sycl, true); // 是 first in the same window, as a user with the default would
                 Go(sycl, false);
                 AssertOrientations("平差后外方位元素.txt");
-                var truth = Lines("物点坐标.TXT").Select(Fields).ToDictionary(f => f[0], f => f.Skip(1).Select(double.Parse).ToArray());
                 string[] tie = Lines("平差后加密点坐标.txt");
                 Assert.Equal(124, tie.Length);
                 foreach (string[] f in tie.Select(Fields))
@@ -76,7 +81,11 @@ namespace Handy_Calculator.Tests
                 Assert.Equal(tie.Select(l => Fields(l)[0]), precision.Select(l => Fields(l)[0]));
                 Assert.All(precision, l => Assert.InRange(double.Parse(Fields(l)[1]), 0.5, 2));
             }
-            finally { foreach (string r in Results) File.Delete(Path.Combine("data", "SYCL", r)); }
+            finally
+            {
+                foreach (string r in Results) File.Delete(Path.Combine("data", "SYCL", r));
+                File.WriteAllText(points, given);
+            }
         }
     }
 }
