@@ -75,9 +75,8 @@ namespace Handy_Calculator
                 }
                 else
                 {
-                    // With mod other than 2 the screen X is measured from h even though it is
-                    // horizontal, so this branch assumes a roughly square box.
-                    pt[i].X = h - (float)y1[i];
+                    // With mod other than 2 the survey x goes straight to the screen X.
+                    pt[i].X = (float)y1[i];
                     pt[i].Y = (float)x1[i];
                 }
             }
@@ -141,7 +140,7 @@ namespace Handy_Calculator
                 }
                 else
                 {
-                    pt[i].X = h - (float)y1[i];
+                    pt[i].X = (float)y1[i];
                     pt[i].Y = (float)x1[i];
                 }
             }
@@ -153,8 +152,7 @@ namespace Handy_Calculator
         }
         /// <summary>
         /// Draws axes on the picture's left and bottom edges, labelled for north up and east right.
-        /// The Graphics, Pen and Font are not disposed here, and the drawing is lost on the next
-        /// repaint.
+        /// The drawing is lost on the next repaint.
         /// </summary>
         static public void DrawAxis(PictureBox pB)//绘制坐标轴：y向上
         {
@@ -172,6 +170,7 @@ namespace Handy_Calculator
             g.DrawString("O", ff, Brushes.Black, 3, h - 15);
             g.DrawString("正北X", ff, Brushes.Black, 3, 3);
             g.DrawString("正\n东\nY", ff, Brushes.Black, w - 17, h - 50);
+            g.Dispose(); p.Dispose(); ff.Dispose();
         }
         /// <summary>
         /// Same frame as DrawAxis, but labelled with plain Y up and X right.
@@ -191,6 +190,7 @@ namespace Handy_Calculator
             g.DrawString("O", ff, Brushes.Black, 3, h - 15);
             g.DrawString("Y", ff, Brushes.Black, 3, 3);
             g.DrawString("X", ff, Brushes.Black, w - 17, h - 50);
+            g.Dispose(); p.Dispose(); ff.Dispose();
 
         }
         /// <summary>

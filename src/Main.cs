@@ -80,10 +80,8 @@ namespace Handy_Calculator
                 return;
             }
 
-            // The editor text is written with WriteLine, so the saved file always gets one extra
-            // line break at the end.
             StreamWriter sw = new StreamWriter(temp_s);
-            sw.WriteLine(this.rT.Text);
+            sw.Write(this.rT.Text);
             sw.Close();
             MessageBox.Show("Save file OK!");
         }
@@ -119,7 +117,7 @@ namespace Handy_Calculator
             FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs);
 
-            sw.WriteLine(this.rT.Text);
+            sw.Write(this.rT.Text);
             sw.Close();
         }
         #endregion
