@@ -1,488 +1,217 @@
-#pragma warning disable 1591
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO;
 
-namespace Handy_Calculator {
-    
-    
-    /// <summary>
-    /// ZB_Transform
-    /// </summary>
-    public partial class ZB_Transform : global::System.Windows.Forms.UserControl {
-        
+namespace Handy_Calculator
+{
+    public partial class ZB_Transform : UserControl
+    {
         /// <summary>
-        /// B_YZB
+        /// This holds the most recently constructed instance, so creating a second control replaces
+        /// the reference.
         /// </summary>
-        private global::System.Windows.Forms.Button B_YZB;
-        
-        /// <summary>
-        /// B_MZB
-        /// </summary>
-        private global::System.Windows.Forms.Button B_MZB;
-        
-        /// <summary>
-        /// Y_LG
-        /// </summary>
-        private global::System.Windows.Forms.TextBox Y_LG;
-        
-        /// <summary>
-        /// M_LG
-        /// </summary>
-        private global::System.Windows.Forms.TextBox M_LG;
-        
-        /// <summary>
-        /// LV_Y
-        /// </summary>
-        public global::System.Windows.Forms.ListView LV_Y;
-        
-        /// <summary>
-        /// Num
-        /// </summary>
-        private global::System.Windows.Forms.ColumnHeader Num;
-        
-        /// <summary>
-        /// columnHeader1
-        /// </summary>
-        private global::System.Windows.Forms.ColumnHeader columnHeader1;
-        
-        /// <summary>
-        /// LV_M
-        /// </summary>
-        public global::System.Windows.Forms.ListView LV_M;
-        
-        /// <summary>
-        /// columnHeader2
-        /// </summary>
-        private global::System.Windows.Forms.ColumnHeader columnHeader2;
-        
-        /// <summary>
-        /// columnHeader3
-        /// </summary>
-        private global::System.Windows.Forms.ColumnHeader columnHeader3;
-        
-        /// <summary>
-        /// L_Read_Y
-        /// </summary>
-        private global::System.Windows.Forms.Label L_Read_Y;
-        
-        /// <summary>
-        /// L_Get_M
-        /// </summary>
-        private global::System.Windows.Forms.Label L_Get_M;
-        
-        /// <summary>
-        /// groupBox1
-        /// </summary>
-        private global::System.Windows.Forms.GroupBox groupBox1;
-        
-        /// <summary>
-        /// RB_7
-        /// </summary>
-        private global::System.Windows.Forms.RadioButton RB_7;
-        
-        /// <summary>
-        /// RB_6
-        /// </summary>
-        private global::System.Windows.Forms.RadioButton RB_6;
-        
-        /// <summary>
-        /// RB_Z
-        /// </summary>
-        private global::System.Windows.Forms.RadioButton RB_Z;
-        
-        /// <summary>
-        /// RB_4
-        /// </summary>
-        private global::System.Windows.Forms.RadioButton RB_4;
-        
-        /// <summary>
-        /// B_GO
-        /// </summary>
-        private global::System.Windows.Forms.Button B_GO;
-        
-        /// <summary>
-        /// LV_V
-        /// </summary>
-        public global::System.Windows.Forms.ListView LV_V;
-        
-        /// <summary>
-        /// columnHeader4
-        /// </summary>
-        private global::System.Windows.Forms.ColumnHeader columnHeader4;
-        
-        /// <summary>
-        /// columnHeader5
-        /// </summary>
-        private global::System.Windows.Forms.ColumnHeader columnHeader5;
-        
-        /// <summary>
-        /// label3
-        /// </summary>
-        private global::System.Windows.Forms.Label label3;
-        
-        /// <summary>
-        /// LV_C
-        /// </summary>
-        public global::System.Windows.Forms.ListView LV_C;
-        
-        /// <summary>
-        /// columnHeader6
-        /// </summary>
-        private global::System.Windows.Forms.ColumnHeader columnHeader6;
-        
-        /// <summary>
-        /// columnHeader7
-        /// </summary>
-        private global::System.Windows.Forms.ColumnHeader columnHeader7;
-        
-        /// <summary>
-        /// label1
-        /// </summary>
-        private global::System.Windows.Forms.Label label1;
-        
-        /// <summary>
-        /// MSave
-        /// </summary>
-        private global::System.Windows.Forms.Button MSave;
-        
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private global::System.ComponentModel.IContainer components = null;
-        
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing) {
-            // Only the designer-owned container is released here. The child controls are disposed
-            // by the base class.
-            if ((disposing && (this.components != null))) {
-                this.components.Dispose();
+        public static ZB_Transform w2;
+        public ZB_Transform()
+        {
+            InitializeComponent();
+            w2 = this;
+        }
+
+        private void B_YZB_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "*.txt|*.txt";
+            openFileDialog1.DefaultExt = "txt";
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
+            Y_LG.Text = openFileDialog1.FileName;
+            Ca.T2LV(Y_LG.Text, LV_Y);
+        }
+
+        private void B_MZB_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "*.txt|*.txt";
+            openFileDialog1.DefaultExt = "txt";
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
+            M_LG.Text = openFileDialog1.FileName;
+            Ca.T2LV(M_LG.Text, LV_M);
+        }
+
+        private void B_GO_Click(object sender, EventArgs e)
+        {
+            // The checked counts must match and be nonzero. Rows are paired by order among checked
+            // items, so the i-th checked source point corresponds to the i-th checked target
+            // point.
+            if (LV_M.CheckedItems.Count != LV_Y.CheckedItems.Count || LV_M.CheckedItems.Count == 0)
+            {
+                MessageBox.Show("Sorry! 源坐标与目标坐标点数应该一致且都不能为零！");
             }
-            base.Dispose(disposing);
+            else
+            {
+                int num = LV_Y.CheckedItems.Count;
+                Point[] Ps = new Point[num];
+                Point[] Ps2 = new Point[num];
+                string ss = "";
+                string sss = "";
+                for (int i = 0; i < num; i++)
+                {
+                    ss = LV_Y.CheckedItems[i].SubItems[1].Text;
+                    // The coordinate text comes from the second column, index 1.
+                    Ps[i] = new Point(Ca.Split(ss), 1);
+                    sss = LV_M.CheckedItems[i].SubItems[1].Text;
+                    Ps2[i] = new Point(Ca.Split(sss), 1);
+                }
+                // The result is written to Conse on Zbtrans.form1, not to this control. Because
+                // the radio buttons are exclusive, exactly one branch runs.
+                if (RB_4.Checked)
+                    Zbtrans.form1.Conse.Text = Ca.Get_Four(Ps, Ps2);
+                else if (RB_Z.Checked)
+                    Zbtrans.form1.Conse.Text = Ca.Get_Four_ZX(Ps, Ps2);
+                else if (RB_7.Checked)
+                    Zbtrans.form1.Conse.Text = Ca.Get_Seven(Ps, Ps2);
+                else if (RB_6.Checked)
+                    Zbtrans.form1.Conse.Text = Ca.Get_Six(Ps, Ps2);
+            }
         }
-        
-        /// <summary>
-        /// LV_Y and LV_M show check boxes. B_GO_Click pairs their checked rows by position and
-        /// reads the coordinate text from sub-item index 1, so the Num column must stay first. LV_C
-        /// also has check boxes, and exactly one parameter row must be checked before L_Get_M_Click
-        /// will apply it. LV_V has no check boxes. Double-clicking any of the four lists clears it.
-        /// Clicking the L_Read_Y label loads a file into LV_Y through label1_Click without updating
-        /// Y_LG. Clicking the L_Get_M label applies parameters rather than loading a file. RB_4
-        /// starts checked, and the four radio buttons share groupBox1, so at most one
-        /// transformation type is selected at a time.
-        /// </summary>
-        private void InitializeComponent() {
-            this.B_YZB = new global::System.Windows.Forms.Button();
-            this.B_MZB = new global::System.Windows.Forms.Button();
-            this.Y_LG = new global::System.Windows.Forms.TextBox();
-            this.M_LG = new global::System.Windows.Forms.TextBox();
-            this.LV_Y = new global::System.Windows.Forms.ListView();
-            this.Num = ((global::System.Windows.Forms.ColumnHeader)(new global::System.Windows.Forms.ColumnHeader()));
-            this.columnHeader1 = ((global::System.Windows.Forms.ColumnHeader)(new global::System.Windows.Forms.ColumnHeader()));
-            this.LV_M = new global::System.Windows.Forms.ListView();
-            this.columnHeader2 = ((global::System.Windows.Forms.ColumnHeader)(new global::System.Windows.Forms.ColumnHeader()));
-            this.columnHeader3 = ((global::System.Windows.Forms.ColumnHeader)(new global::System.Windows.Forms.ColumnHeader()));
-            this.L_Read_Y = new global::System.Windows.Forms.Label();
-            this.L_Get_M = new global::System.Windows.Forms.Label();
-            this.groupBox1 = new global::System.Windows.Forms.GroupBox();
-            this.RB_7 = new global::System.Windows.Forms.RadioButton();
-            this.RB_6 = new global::System.Windows.Forms.RadioButton();
-            this.RB_Z = new global::System.Windows.Forms.RadioButton();
-            this.RB_4 = new global::System.Windows.Forms.RadioButton();
-            this.B_GO = new global::System.Windows.Forms.Button();
-            this.LV_V = new global::System.Windows.Forms.ListView();
-            this.columnHeader4 = ((global::System.Windows.Forms.ColumnHeader)(new global::System.Windows.Forms.ColumnHeader()));
-            this.columnHeader5 = ((global::System.Windows.Forms.ColumnHeader)(new global::System.Windows.Forms.ColumnHeader()));
-            this.label3 = new global::System.Windows.Forms.Label();
-            this.LV_C = new global::System.Windows.Forms.ListView();
-            this.columnHeader6 = ((global::System.Windows.Forms.ColumnHeader)(new global::System.Windows.Forms.ColumnHeader()));
-            this.columnHeader7 = ((global::System.Windows.Forms.ColumnHeader)(new global::System.Windows.Forms.ColumnHeader()));
-            this.label1 = new global::System.Windows.Forms.Label();
-            this.MSave = new global::System.Windows.Forms.Button();
-            this.groupBox1.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // B_YZB
-            // 
-            this.B_YZB.Location = new System.Drawing.Point(12, 0);
-            this.B_YZB.Name = "B_YZB";
-            this.B_YZB.Size = new System.Drawing.Size(76, 25);
-            this.B_YZB.TabIndex = 0;
-            this.B_YZB.Text = "源坐标：";
-            this.B_YZB.UseVisualStyleBackColor = true;
-            this.B_YZB.Click += new System.EventHandler(this.B_YZB_Click);
-            // 
-            // B_MZB
-            // 
-            this.B_MZB.Location = new System.Drawing.Point(12, 49);
-            this.B_MZB.Name = "B_MZB";
-            this.B_MZB.Size = new System.Drawing.Size(76, 25);
-            this.B_MZB.TabIndex = 1;
-            this.B_MZB.Text = "目标坐标：";
-            this.B_MZB.UseVisualStyleBackColor = true;
-            this.B_MZB.Click += new System.EventHandler(this.B_MZB_Click);
-            // 
-            // Y_LG
-            // 
-            this.Y_LG.Location = new System.Drawing.Point(110, 3);
-            this.Y_LG.Name = "Y_LG";
-            this.Y_LG.Size = new System.Drawing.Size(284, 21);
-            this.Y_LG.TabIndex = 2;
-            // 
-            // M_LG
-            // 
-            this.M_LG.Location = new System.Drawing.Point(110, 52);
-            this.M_LG.Name = "M_LG";
-            this.M_LG.Size = new System.Drawing.Size(284, 21);
-            this.M_LG.TabIndex = 3;
-            // 
-            // LV_Y
-            // 
-            this.LV_Y.AllowDrop = true;
-            this.LV_Y.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.LV_Y.CheckBoxes = true;
-            this.LV_Y.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-                        this.Num,
-                        this.columnHeader1});
-            this.LV_Y.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.LV_Y.FullRowSelect = true;
-            this.LV_Y.HideSelection = false;
-            this.LV_Y.LabelEdit = true;
-            this.LV_Y.Location = new System.Drawing.Point(12, 116);
-            this.LV_Y.Name = "LV_Y";
-            this.LV_Y.Size = new System.Drawing.Size(289, 163);
-            this.LV_Y.TabIndex = 4;
-            this.LV_Y.UseCompatibleStateImageBehavior = false;
-            this.LV_Y.View = System.Windows.Forms.View.Details;
-            this.LV_Y.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.LV_Y_ColumnClick);
-            this.LV_Y.DoubleClick += new System.EventHandler(this.LV_Y_DoubleClick);
-            // 
-            // Num
-            // 
-            this.Num.Text = "Num";
-            this.Num.Width = 40;
-            // 
-            // columnHeader1
-            // 
-            this.columnHeader1.Text = "坐标";
-            this.columnHeader1.Width = 500;
-            // 
-            // LV_M
-            // 
-            this.LV_M.CheckBoxes = true;
-            this.LV_M.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-                        this.columnHeader2,
-                        this.columnHeader3});
-            this.LV_M.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.LV_M.FullRowSelect = true;
-            this.LV_M.HideSelection = false;
-            this.LV_M.LabelEdit = true;
-            this.LV_M.Location = new System.Drawing.Point(317, 116);
-            this.LV_M.Name = "LV_M";
-            this.LV_M.Size = new System.Drawing.Size(289, 163);
-            this.LV_M.TabIndex = 5;
-            this.LV_M.UseCompatibleStateImageBehavior = false;
-            this.LV_M.View = System.Windows.Forms.View.Details;
-            this.LV_M.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.LV_M_ColumnClick);
-            this.LV_M.DoubleClick += new System.EventHandler(this.LV_M_DoubleClick);
-            // 
-            // columnHeader2
-            // 
-            this.columnHeader2.Text = "Num";
-            this.columnHeader2.Width = 40;
-            // 
-            // columnHeader3
-            // 
-            this.columnHeader3.Text = "坐标";
-            this.columnHeader3.Width = 500;
-            // 
-            // L_Read_Y
-            // 
-            this.L_Read_Y.AutoSize = true;
-            this.L_Read_Y.Location = new System.Drawing.Point(22, 96);
-            this.L_Read_Y.Name = "L_Read_Y";
-            this.L_Read_Y.Size = new System.Drawing.Size(53, 12);
-            this.L_Read_Y.TabIndex = 6;
-            this.L_Read_Y.Text = "源坐标：";
-            this.L_Read_Y.Click += new System.EventHandler(this.label1_Click);
-            // 
-            // L_Get_M
-            // 
-            this.L_Get_M.AutoSize = true;
-            this.L_Get_M.Location = new System.Drawing.Point(326, 96);
-            this.L_Get_M.Name = "L_Get_M";
-            this.L_Get_M.Size = new System.Drawing.Size(65, 12);
-            this.L_Get_M.TabIndex = 7;
-            this.L_Get_M.Text = "目标坐标：";
-            this.L_Get_M.Click += new System.EventHandler(this.L_Get_M_Click);
-            // 
-            // groupBox1
-            // 
-            this.groupBox1.Controls.Add(this.RB_7);
-            this.groupBox1.Controls.Add(this.RB_6);
-            this.groupBox1.Controls.Add(this.RB_Z);
-            this.groupBox1.Controls.Add(this.RB_4);
-            this.groupBox1.Location = new System.Drawing.Point(411, 3);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(154, 71);
-            this.groupBox1.TabIndex = 8;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "几参数";
-            // 
-            // RB_7
-            // 
-            this.RB_7.AutoSize = true;
-            this.RB_7.Location = new System.Drawing.Point(87, 43);
-            this.RB_7.Name = "RB_7";
-            this.RB_7.Size = new System.Drawing.Size(59, 16);
-            this.RB_7.TabIndex = 3;
-            this.RB_7.Text = "七参数";
-            this.RB_7.UseVisualStyleBackColor = true;
-            // 
-            // RB_6
-            // 
-            this.RB_6.AutoSize = true;
-            this.RB_6.Location = new System.Drawing.Point(22, 42);
-            this.RB_6.Name = "RB_6";
-            this.RB_6.Size = new System.Drawing.Size(59, 16);
-            this.RB_6.TabIndex = 2;
-            this.RB_6.Text = "六参数";
-            this.RB_6.UseVisualStyleBackColor = true;
-            // 
-            // RB_Z
-            // 
-            this.RB_Z.AutoSize = true;
-            this.RB_Z.Location = new System.Drawing.Point(87, 21);
-            this.RB_Z.Name = "RB_Z";
-            this.RB_Z.Size = new System.Drawing.Size(47, 16);
-            this.RB_Z.TabIndex = 1;
-            this.RB_Z.Text = "正形";
-            this.RB_Z.UseVisualStyleBackColor = true;
-            // 
-            // RB_4
-            // 
-            this.RB_4.AutoSize = true;
-            this.RB_4.Checked = true;
-            this.RB_4.Location = new System.Drawing.Point(22, 20);
-            this.RB_4.Name = "RB_4";
-            this.RB_4.Size = new System.Drawing.Size(59, 16);
-            this.RB_4.TabIndex = 0;
-            this.RB_4.TabStop = true;
-            this.RB_4.Text = "四参数";
-            this.RB_4.UseVisualStyleBackColor = true;
-            // 
-            // B_GO
-            // 
-            this.B_GO.Location = new System.Drawing.Point(571, 24);
-            this.B_GO.Name = "B_GO";
-            this.B_GO.Size = new System.Drawing.Size(42, 25);
-            this.B_GO.TabIndex = 9;
-            this.B_GO.Text = "GO!";
-            this.B_GO.UseVisualStyleBackColor = true;
-            this.B_GO.Click += new System.EventHandler(this.B_GO_Click);
-            // 
-            // LV_V
-            // 
-            this.LV_V.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-                        this.columnHeader4,
-                        this.columnHeader5});
-            this.LV_V.Location = new System.Drawing.Point(15, 313);
-            this.LV_V.Name = "LV_V";
-            this.LV_V.Size = new System.Drawing.Size(286, 92);
-            this.LV_V.TabIndex = 10;
-            this.LV_V.UseCompatibleStateImageBehavior = false;
-            this.LV_V.View = System.Windows.Forms.View.Details;
-            this.LV_V.DoubleClick += new System.EventHandler(this.LV_V_DoubleClick);
-            // 
-            // columnHeader4
-            // 
-            this.columnHeader4.Text = "Num";
-            this.columnHeader4.Width = 40;
-            // 
-            // columnHeader5
-            // 
-            this.columnHeader5.Text = "Name        dX         dY         dZ";
-            this.columnHeader5.Width = 600;
-            // 
-            // label3
-            // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(23, 289);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(59, 12);
-            this.label3.TabIndex = 11;
-            this.label3.Text = "改正数V：";
-            // 
-            // LV_C
-            // 
-            this.LV_C.CheckBoxes = true;
-            this.LV_C.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-                        this.columnHeader6,
-                        this.columnHeader7});
-            this.LV_C.Location = new System.Drawing.Point(320, 313);
-            this.LV_C.Name = "LV_C";
-            this.LV_C.Size = new System.Drawing.Size(286, 92);
-            this.LV_C.TabIndex = 12;
-            this.LV_C.UseCompatibleStateImageBehavior = false;
-            this.LV_C.View = System.Windows.Forms.View.Details;
-            this.LV_C.DoubleClick += new System.EventHandler(this.LV_C_DoubleClick);
-            // 
-            // columnHeader6
-            // 
-            this.columnHeader6.Text = "Num";
-            this.columnHeader6.Width = 40;
-            // 
-            // columnHeader7
-            // 
-            this.columnHeader7.Text = "参数";
-            this.columnHeader7.Width = 2000;
-            // 
-            // label1
-            // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(326, 289);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(41, 12);
-            this.label1.TabIndex = 13;
-            this.label1.Text = "参数：";
-            // 
-            // MSave
-            // 
-            this.MSave.Location = new System.Drawing.Point(498, 83);
-            this.MSave.Name = "MSave";
-            this.MSave.Size = new System.Drawing.Size(59, 27);
-            this.MSave.TabIndex = 14;
-            this.MSave.Text = "Save";
-            this.MSave.UseVisualStyleBackColor = true;
-            this.MSave.Click += new System.EventHandler(this.MSave_Click);
-            // 
-            // ZB_Transform
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.MSave);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.LV_C);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.LV_V);
-            this.Controls.Add(this.B_GO);
-            this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.L_Get_M);
-            this.Controls.Add(this.L_Read_Y);
-            this.Controls.Add(this.LV_M);
-            this.Controls.Add(this.LV_Y);
-            this.Controls.Add(this.M_LG);
-            this.Controls.Add(this.Y_LG);
-            this.Controls.Add(this.B_MZB);
-            this.Controls.Add(this.B_YZB);
-            this.Name = "ZB_Transform";
-            this.Size = new System.Drawing.Size(630, 420);
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
-            this.ResumeLayout(false);
-            this.PerformLayout();
-            
+
+        private void LV_Y_DoubleClick(object sender, System.EventArgs e)
+        {
+            LV_Y.Items.Clear();
         }
+
+        private void LV_M_DoubleClick(object sender, System.EventArgs e)
+        {
+            LV_M.Items.Clear();
+        }
+
+        private void LV_V_DoubleClick(object sender, System.EventArgs e)
+        {
+            LV_V.Items.Clear();
+        }
+
+        private void LV_C_DoubleClick(object sender, System.EventArgs e)
+        {
+            LV_C.Items.Clear();
+        }
+
+        private void LV_Y_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            int num = LV_Y.Items.Count;
+            // Clicking a header toggles all rows. If every row is checked, all are cleared;
+            // otherwise all are checked. An empty list matches 0 == 0 and loops zero times.
+            if (LV_Y.CheckedItems.Count == num)
+            {
+                for (int i = 0; i < num; i++) LV_Y.Items[i].Checked = false;
+            }
+            else
+            {
+                for (int i = 0; i < num; i++) LV_Y.Items[i].Checked = true;
+            }
+        }
+
+        private void LV_M_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            int num = LV_M.Items.Count;
+            if (LV_M.CheckedItems.Count == num)
+            {
+                for (int i = 0; i < num; i++) LV_M.Items[i].Checked = false;
+            }
+            else
+            {
+                for (int i = 0; i < num; i++) LV_M.Items[i].Checked = true;
+            }
+        }
+
+        private void label1_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Filter = "*.txt|*.txt";
+            openFileDialog1.DefaultExt = "txt";
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
+            Ca.T2LV(openFileDialog1.FileName, LV_Y);
+        }
+
+        private void L_Get_M_Click(object sender, EventArgs e)
+        {
+            // The source points are collected before the parameter row is validated. With no
+            // checked source rows, Ps is empty.
+            int num = LV_Y.CheckedItems.Count;
+            Point[] Ps = new Point[num];
+            string ss = "";
+            for (int i = 0; i < num; i++)
+            {
+                ss = LV_Y.CheckedItems[i].SubItems[1].Text;
+                Ps[i] = new Point(Ca.Split(ss), 1);
+            }
+            // Exactly one parameter row must be checked, because its sub-item 1 holds the whole
+            // parameter list.
+            if (LV_C.CheckedItems.Count != 1) MessageBox.Show("能且只能选择一种参数!");
+            else
+            {
+                string sss = LV_C.CheckedItems[0].SubItems[1].Text;
+                string[] s = Ca.Split(sss);
+                double[] d = new double[s.Length];
+                for (int i = 0; i < s.Length; i++)
+                {
+                    // double.Parse uses the current culture and throws FormatException on a token
+                    // that is not a number.
+                    d[i] = double.Parse(s[i]);
+                }
+                // Each type needs its own parameter count: 4 for four-parameter, 14 for conformal,
+                // 7 for seven-parameter and 6 for six-parameter. A row of the wrong length only
+                // shows a message.
+                if (RB_4.Checked)
+                {
+                    if (d.Length != 4) MessageBox.Show("参数个数不为4，不能进行四参数转换！");
+                    else Ca.Y2M_4(Ps, d);
+                }
+                if (RB_Z.Checked)
+                {
+                    if (d.Length != 14) MessageBox.Show("参数个数不为14，不能进行正形转换！");
+                    else
+                        Ca.Y2M_Z(Ps, d);
+                }
+                if (RB_7.Checked)
+                {
+                    if (d.Length != 7) MessageBox.Show("参数个数不为7，不能进行七参数转换！");
+                    else
+                        Ca.Y2M_7(Ps, d);
+                }
+                if (RB_6.Checked)
+                {
+                    if (d.Length != 6) MessageBox.Show("参数个数不为6，不能进行六参数转换！");
+                    else
+                       Ca.Y2M_6(Ps, d);
+                }
+
+            }
+        }
+
+        private void MSave_Click(object sender, EventArgs e)
+        {
+            string str = null;
+            SaveFileDialog savedialog = new SaveFileDialog();
+            savedialog.OverwritePrompt = true;
+            savedialog.Filter = "*.txt|*.txt";
+            savedialog.DefaultExt = "txt";
+            if (savedialog.ShowDialog() == DialogResult.OK)
+            {
+                str = savedialog.FileName;
+                // The existing file is deleted, and OpenFile recreates it empty before Ca.LV2T
+                // writes LV_M's rows into it.
+                if (File.Exists(str))
+                {
+                    File.Delete(str);
+                }
+                Stream stream = savedialog.OpenFile();
+                stream.Close();
+            }
+            // str stays null when the dialog is cancelled, so nothing is written.
+            if (str == null) return;
+            Ca.LV2T(str, LV_M);
+            MessageBox.Show("Save file OK!");
+        }
+
     }
 }
-
-#pragma warning restore 1591
