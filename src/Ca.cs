@@ -571,7 +571,6 @@ namespace Handy_Calculator
         public static void Y2M_7(Point[] po, double[] dArray)
         {
             int l = po.Length;
-            Point[] pt = new Point[l];
             string[] sa = new string[l];
 
             Matrix B = new Matrix(3, 7);
@@ -700,7 +699,6 @@ namespace Handy_Calculator
         public static void Y2M_6(Point[] po, double[] dArray)
         {
             int l = po.Length;
-            Point[] pt = new Point[l];
             string[] sa = new string[l];
 
             Matrix B = new Matrix(3, 6);

@@ -119,11 +119,9 @@ namespace Handy_Calculator
 
             Matrix Rl = (-al).R2;
             Matrix Rr = (-ar).R2;
-            Point Ol = new Point(0, 0, 0, "0");
-            Point Or = new Point(0, 0, 0, "0");
             // Each tangent point lies T back from JD along its own tangent direction.
-            Ol = new Point(YD.x - T * al.cos, YD.y - T * al.sin, 0, "0");
-            Or = new Point(YD.x - T * ar.cos, YD.y - T * ar.sin, 0, "0");
+            Point Ol = new Point(YD.x - T * al.cos, YD.y - T * al.sin, 0, "0");
+            Point Or = new Point(YD.x - T * ar.cos, YD.y - T * ar.sin, 0, "0");
             data[0, 11] = Or.x;
             data[0, 12] = Or.y;
             data[1, 4] = Ol.x;
@@ -310,10 +308,8 @@ namespace Handy_Calculator
             }
             Matrix Rl = (-al).R2;
             Matrix Rr = (-ar).R2;
-            Point Ol = new Point(0, 0, 0, "0");
-            Point Or = new Point(0, 0, 0, "0");
-            Ol = new Point(YD.x - T * al.cos, YD.y - T * al.sin, 0, "0");
-            Or = new Point(YD.x - T * ar.cos, YD.y - T * ar.sin, 0, "0");
+            Point Ol = new Point(YD.x - T * al.cos, YD.y - T * al.sin, 0, "0");
+            Point Or = new Point(YD.x - T * ar.cos, YD.y - T * ar.sin, 0, "0");
             // Unlike YQX_D, both tangent points are stored in row 1, columns 4–7.
             data[1, 4] = Ol.x;
             data[1, 5] = Ol.y;
@@ -332,7 +328,7 @@ namespace Handy_Calculator
                     // These are series coordinates of the spiral measured from ZH. For d=60, Ls=60
                     // and R=500: x=60−0.0216=59.978 and y=216000/180000=1.2.
                     Ji[0, 0] = d - P(d, 5) / (40 * R * R * Ls * Ls);
-                    Ji[1, 0] = P(d, 3) / (6 * R * Ls); ;
+                    Ji[1, 0] = P(d, 3) / (6 * R * Ls);
 
                     data[2, 2 * i] = Ji[0, 0];
                     data[2, 2 * i + 1] = Ji[1, 0];

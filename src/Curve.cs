@@ -115,7 +115,6 @@ namespace Handy_Calculator
 
             Graphics g = pB.CreateGraphics();
             Pen p1 = new Pen(Color.Yellow, 1f);
-            Pen p2 = new Pen(Color.Black, 2f);
             Pen p3 = new Pen(Color.Blue, 2f);
             Font f = new Font("宋体", 10);
             PointF[] H = Draw.zbR2H(Yd, pB, R, 2);
@@ -148,7 +147,7 @@ namespace Handy_Calculator
                 g.DrawString(Yd[i].name, f, Brushes.Red, H[i].X - 5f, H[i].Y + 5f);
             }
             g.Dispose();
-            p1.Dispose(); p2.Dispose(); p3.Dispose(); f.Dispose();
+            p1.Dispose(); p3.Dispose(); f.Dispose();
         }
         /// <summary>
         /// This mirrors SCa for the spiral panel. The added Ls is the spiral length.
@@ -221,7 +220,6 @@ namespace Handy_Calculator
 
             Graphics g = pB.CreateGraphics();
             Pen p1 = new Pen(Color.Yellow, 1f);
-            Pen p2 = new Pen(Color.Black, 2f);
             Pen p3 = new Pen(Color.Blue, 2f);
             Font f = new Font("宋体", 10);
             PointF[] H = Draw.zbR2H(Yd, pB, R, 2);
@@ -250,7 +248,7 @@ namespace Handy_Calculator
                 g.DrawString(Yd[i].name, f, Brushes.Red, H[i].X - 5f, H[i].Y + 5f);
             }
             g.Dispose();
-            p1.Dispose(); p2.Dispose(); p3.Dispose(); f.Dispose();
+            p1.Dispose(); p3.Dispose(); f.Dispose();
         }
         private void Go_Click(object sender, EventArgs e)
         {

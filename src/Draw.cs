@@ -16,7 +16,6 @@ namespace Handy_Calculator
             int n = Pt.Length;//点的个数
             int h = pB.Size.Height;  //picturebox高
             int w = pB.Size.Width;  //picturebox宽
-            double[] Coef = new double[2];
             double[] dx = new double[n];
             double[] dy = new double[n];
             PointF[] pt = new PointF[n];
@@ -54,8 +53,6 @@ namespace Handy_Calculator
             //-------------------------------------------------
             for (int i = 0; i < n; i++)
             {
-                y1[i] = 0;
-                x1[i] = 0;
                 double a0 = 0;
                 // Takes the smaller of the two scale factors so that both axes fit inside (w-20)
                 // by (h-20). Example: w=420, h=320, ax1=170, ay1=110 gives 400/170 against
@@ -64,20 +61,20 @@ namespace Handy_Calculator
                 if (mod == 2) a0 = Math.Min((h - 20) / ax1, (w - 20) / ay1); //mod=2: X(北)竖向配h, Y(东)横向配w
                 // The names are crossed on purpose. y1 comes from the survey x (north) and x1 from
                 // the survey y (east), so north ends up vertical.
-                y1[i] = (float)((dx[i]) * a0);
+                y1[i] = (float)(dx[i] * a0);
                 x1[i] = (float)(dy[i] * a0);
                 if (mod == 2)
                 {
-                    pt[i].X = (float)x1[i];
+                    pt[i].X = x1[i];
                     // Screen Y grows downward, so subtracting from h puts larger north values
                     // higher on the screen.
-                    pt[i].Y = h - (float)y1[i];
+                    pt[i].Y = h - y1[i];
                 }
                 else
                 {
                     // With mod other than 2 the survey x goes straight to the screen X.
-                    pt[i].X = (float)y1[i];
-                    pt[i].Y = (float)x1[i];
+                    pt[i].X = y1[i];
+                    pt[i].Y = x1[i];
                 }
             }
             return pt;
@@ -94,7 +91,6 @@ namespace Handy_Calculator
             int n1 = s1.Length;//距离的个数
             int h = pB.Size.Height;  //picturebox高
             int w = pB.Size.Width;  //picturebox宽
-            double[] Coef = new double[2];
             double[] dx = new double[n];
             double[] dy = new double[n];
             PointF[] pt = new PointF[n + n1];
@@ -127,21 +123,19 @@ namespace Handy_Calculator
             double a0 = 0;
             for (int i = 0; i < n; i++)
             {
-                y1[i] = 0;
-                x1[i] = 0;
                 if ((w - 20) / ax1 > (h - 20) / ay1) a0 = (h - 20) / ay1; else a0 = (w - 20) / ax1;
                 if (mod == 2) a0 = Math.Min((h - 20) / ax1, (w - 20) / ay1); //mod=2: X(北)竖向配h, Y(东)横向配w
                 y1[i] = (float)(dx[i] * a0);
                 x1[i] = (float)(dy[i] * a0);
                 if (mod == 2)
                 {
-                    pt[i].X = (float)x1[i];
-                    pt[i].Y = h - (float)y1[i];
+                    pt[i].X = x1[i];
+                    pt[i].Y = h - y1[i];
                 }
                 else
                 {
-                    pt[i].X = (float)y1[i];
-                    pt[i].Y = (float)x1[i];
+                    pt[i].X = y1[i];
+                    pt[i].Y = x1[i];
                 }
             }
             for (int i = 0; i < n1; i++)
@@ -206,17 +200,16 @@ namespace Handy_Calculator
             float y = (float)(p3.y - R);
             float w = (float)(2 * R);
             float h = (float)(2 * R);
-            Angle a = new Angle(Math.PI / 2);
             Angle Sa = p3.getAn(p1);
             Angle Ea = p3.getAn(p2);
             Angle s = Ea - Sa;
             // getAn measures the direction from the target toward the centre, so adding 180 turns
             // it into the angle from the centre, wrapped into [0,360).
-            float StarA = (float)((Sa.d + 180) % 360);
+            float StartA = (Sa.d + 180) % 360;
             // The sweep is the difference of the two directions in degrees. Its sign sets whether
             // the arc runs clockwise or counter-clockwise.
-            float Sweep = (float)(s.d);
-            g.DrawArc(p, x, y, w, h, StarA, Sweep);
+            float Sweep = s.d;
+            g.DrawArc(p, x, y, w, h, StartA, Sweep);
         }
         static public void DrawArc(Pen p, Graphics g, double R, double x1, double y1, double x2, double y2, int k = 1)//绘制圆弧,已知两点在圆上,及圆半径,k=1,2,3,4，圆心的四个方位
         {

@@ -95,9 +95,8 @@ namespace Handy_Calculator
         public static Point YPC(double R, Point[] Pt)//由直径的两端点求出圆心坐标,最小二乘法，加数据筛选
         {
             int Num = Pt.Length;
-            int n = Num - 2;
             Point[] ptt = Point.ZXH(Pt);
-            Point cen = new Point(0, 0, 0, "0");
+            Point cen;
             Point[] chk = YS(R, ptt[0], ptt[1]);
             if (Math.Abs(ptt[Num - 1].Dis(chk[0]) - R) > Math.Abs(ptt[Num - 1].Dis(chk[1]) - R))
                 cen = chk[1];
@@ -133,8 +132,6 @@ namespace Handy_Calculator
                 cen.x += X0[0, 0]; cen.y += X0[1, 0];
                 X0.Eps = 0.000001;
             } while (!X0.Equals(X1));
-            NSMatrix.Matrix dd = A * X0 - B;
-            double d0 = ((dd.Transpose()) * dd)[0, 0] / n;
             return cen + ptt[Num];
         }
         /// <summary>
@@ -324,7 +321,6 @@ namespace Handy_Calculator
         public static double[] QPC(Point[] Pt)//最小二乘法，给定球上一些列点,求解球心坐标（数据筛选）
         {
             int N = Pt.Length;
-            int n = N - 4;
             Point[] pt = Point.ZXH(Pt);
             double[] qp = get_xyz(pt);
             Point cen = new Point(qp[0], qp[1], qp[2], "0");
@@ -361,8 +357,6 @@ namespace Handy_Calculator
                 cen.x += X0[0, 0]; cen.y += X0[1, 0]; cen.z += X0[2, 0]; R += X0[3, 0];
                 X0.Eps = 0.001;
             } while (!X0.Equals(X1));
-            NSMatrix.Matrix dd = A * X0 - B;
-            double d0 = ((dd.Transpose()) * dd)[0, 0] / n;
             // xx, yy and zz still hold the centre from the start of the last pass, not the updated
             // cen.
             xx += pt[N].x; yy += pt[N].y; zz += pt[N].z;

@@ -91,11 +91,10 @@ namespace Handy_Calculator
             //1   2   3 （空格多）
             string[] delim = { " ", ",", "，", "    ", "\"" };
             string[] arry;
-            string temp1 = str;
             // Splits on spaces, ASCII and full-width commas, and quotes, and drops empty pieces,
             // so repeated separators are fine. Counts other than 2 or 3 leave the point at 0,0,0
             // with a null name.
-            arry = temp1.Split(delim, StringSplitOptions.RemoveEmptyEntries);
+            arry = str.Split(delim, StringSplitOptions.RemoveEmptyEntries);
             int n = arry.Length;
             if (n == 2)//二维坐标
             {

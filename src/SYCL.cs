@@ -39,7 +39,6 @@ namespace Handy_Calculator
         }
         public static double[,] Get_V(double[,] L1, double[,] L2)//误差咧最优解
         {
-            double[,] VV = new double[1584, 1];
             double[,] l = new double[1584, 1];
             for (int i = 0; i < 1488; i++)
             {
@@ -153,8 +152,7 @@ namespace Handy_Calculator
         }
         public static double[,] Get_AA1(double[] x1, double[] y1, double[] X, double[] Y, double[] Z, double[,] W1)
         {
-            double[,] R = new double[3, 3];
-            R = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
+            double[,] R = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
             double f = 4547.93519;
             double x0 = 47.48571;
             double y0 = 12.02756;
@@ -170,7 +168,6 @@ namespace Handy_Calculator
             double Xs0 = W1[0, 0];
             double Ys0 = W1[1, 0];
             double Zs0 = W1[2, 0];
-            double phi0 = W1[3, 0];
             double omega0 = W1[4, 0];
             double kappa0 = W1[5, 0];
             double[] chulie1 = new double[124];
@@ -257,8 +254,7 @@ namespace Handy_Calculator
 
         public static double[,] Get_AA2(double[] x1, double[] y1, double[] X, double[] Y, double[] Z, double[,] W1)
         {
-            double[,] R = new double[3, 3];
-            R = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
+            double[,] R = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
             double f = 4547.93519;
             double x0 = 47.48571;
             double y0 = 12.02756;
@@ -274,7 +270,6 @@ namespace Handy_Calculator
             double Xs0 = W1[0, 0];
             double Ys0 = W1[1, 0];
             double Zs0 = W1[2, 0];
-            double phi0 = W1[3, 0];
             double omega0 = W1[4, 0];
             double kappa0 = W1[5, 0];
             double[] chulie1 = new double[8];
@@ -357,8 +352,7 @@ namespace Handy_Calculator
         }
         public static double[,] Get_BB(double[] x1, double[] y1, double[] X, double[] Y, double[] Z, double[,] W1)
         {
-            double[,] R = new double[3, 3];
-            R = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
+            double[,] R = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
             double f = 4547.93519;
             double x0 = 47.48571;
             double y0 = 12.02756;
@@ -374,9 +368,6 @@ namespace Handy_Calculator
             double Xs0 = W1[0, 0];
             double Ys0 = W1[1, 0];
             double Zs0 = W1[2, 0];
-            double phi0 = W1[3, 0];
-            double omega0 = W1[4, 0];
-            double kappa0 = W1[5, 0];
             double[] chulie1 = new double[124];
             for (int i = 0; i < 124; i++)
             {
@@ -396,18 +387,12 @@ namespace Handy_Calculator
         }
         public static double[,] Get_LL1(double[] x1, double[] y1, double[] x2, double[] y2, double[] x3, double[] y3, double[] x4, double[] y4, double[] x5, double[] y5, double[] x6, double[] y6, double[] X, double[] Y, double[] Z, double[,] W1, double[,] W2, double[,] W3, double[,] W4, double[,] W5, double[,] W6)
         {
-            double[,] R1 = new double[3, 3];
-            double[,] R2 = new double[3, 3];
-            double[,] R3 = new double[3, 3];
-            double[,] R4 = new double[3, 3];
-            double[,] R5 = new double[3, 3];
-            double[,] R6 = new double[3, 3];
-            R1 = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
-            R2 = Get_R(W2[3, 0], W2[4, 0], W2[5, 0]);
-            R3 = Get_R(W3[3, 0], W3[4, 0], W3[5, 0]);
-            R4 = Get_R(W4[3, 0], W4[4, 0], W4[5, 0]);
-            R5 = Get_R(W5[3, 0], W5[4, 0], W5[5, 0]);
-            R6 = Get_R(W6[3, 0], W6[4, 0], W6[5, 0]);
+            double[,] R1 = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
+            double[,] R2 = Get_R(W2[3, 0], W2[4, 0], W2[5, 0]);
+            double[,] R3 = Get_R(W3[3, 0], W3[4, 0], W3[5, 0]);
+            double[,] R4 = Get_R(W4[3, 0], W4[4, 0], W4[5, 0]);
+            double[,] R5 = Get_R(W5[3, 0], W5[4, 0], W5[5, 0]);
+            double[,] R6 = Get_R(W6[3, 0], W6[4, 0], W6[5, 0]);
             double f = 4547.93519;
             double x0 = 47.48571;
             double y0 = 12.02756;
@@ -477,45 +462,24 @@ namespace Handy_Calculator
             double[] Xs1 = new double[6];
             double[] Ys1 = new double[6];
             double[] Zs1 = new double[6];
-            double[] phi01 = new double[6];
-            double[] omega01 = new double[6];
-            double[] kappa01 = new double[6];
             Xs1[0] = W1[0, 0];
             Ys1[0] = W1[1, 0];
             Zs1[0] = W1[2, 0];
-            phi01[0] = W1[3, 0];
-            omega01[0] = W1[4, 0];
-            kappa01[0] = W1[5, 0];
             Xs1[1] = W2[0, 0];
             Ys1[1] = W2[1, 0];
             Zs1[1] = W2[2, 0];
-            phi01[1] = W2[3, 0];
-            omega01[1] = W2[4, 0];
-            kappa01[1] = W2[5, 0];
             Xs1[2] = W3[0, 0];
             Ys1[2] = W3[1, 0];
             Zs1[2] = W3[2, 0];
-            phi01[2] = W3[3, 0];
-            omega01[2] = W3[4, 0];
-            kappa01[2] = W3[5, 0];
             Xs1[3] = W4[0, 0];
             Ys1[3] = W4[1, 0];
             Zs1[3] = W4[2, 0];
-            phi01[3] = W4[3, 0];
-            omega01[3] = W4[4, 0];
-            kappa01[3] = W4[5, 0];
             Xs1[4] = W5[0, 0];
             Ys1[4] = W5[1, 0];
             Zs1[4] = W5[2, 0];
-            phi01[4] = W5[3, 0];
-            omega01[4] = W5[4, 0];
-            kappa01[4] = W5[5, 0];
             Xs1[5] = W6[0, 0];
             Ys1[5] = W6[1, 0];
             Zs1[5] = W6[2, 0];
-            phi01[5] = W6[3, 0];
-            omega01[5] = W6[4, 0];
-            kappa01[5] = W6[5, 0];
             double[,] chushi1 = new double[124, 6];
             double[,] chushi2 = new double[124, 6];
             double[,] chushi3 = new double[124, 6];
@@ -548,18 +512,12 @@ namespace Handy_Calculator
         }
         public static double[,] Get_LL2(double[] x1, double[] y1, double[] x2, double[] y2, double[] x3, double[] y3, double[] x4, double[] y4, double[] x5, double[] y5, double[] x6, double[] y6, double[] X, double[] Y, double[] Z, double[,] W1, double[,] W2, double[,] W3, double[,] W4, double[,] W5, double[,] W6)
         {
-            double[,] R1 = new double[3, 3];
-            double[,] R2 = new double[3, 3];
-            double[,] R3 = new double[3, 3];
-            double[,] R4 = new double[3, 3];
-            double[,] R5 = new double[3, 3];
-            double[,] R6 = new double[3, 3];
-            R1 = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
-            R2 = Get_R(W2[3, 0], W2[4, 0], W2[5, 0]);
-            R3 = Get_R(W3[3, 0], W3[4, 0], W3[5, 0]);
-            R4 = Get_R(W4[3, 0], W4[4, 0], W4[5, 0]);
-            R5 = Get_R(W5[3, 0], W5[4, 0], W5[5, 0]);
-            R6 = Get_R(W6[3, 0], W6[4, 0], W6[5, 0]);
+            double[,] R1 = Get_R(W1[3, 0], W1[4, 0], W1[5, 0]);
+            double[,] R2 = Get_R(W2[3, 0], W2[4, 0], W2[5, 0]);
+            double[,] R3 = Get_R(W3[3, 0], W3[4, 0], W3[5, 0]);
+            double[,] R4 = Get_R(W4[3, 0], W4[4, 0], W4[5, 0]);
+            double[,] R5 = Get_R(W5[3, 0], W5[4, 0], W5[5, 0]);
+            double[,] R6 = Get_R(W6[3, 0], W6[4, 0], W6[5, 0]);
             double f = 4547.93519;
             double x0 = 47.48571;
             double y0 = 12.02756;
@@ -629,45 +587,24 @@ namespace Handy_Calculator
             double[] Xs1 = new double[6];
             double[] Ys1 = new double[6];
             double[] Zs1 = new double[6];
-            double[] phi01 = new double[6];
-            double[] omega01 = new double[6];
-            double[] kappa01 = new double[6];
             Xs1[0] = W1[0, 0];
             Ys1[0] = W1[1, 0];
             Zs1[0] = W1[2, 0];
-            phi01[0] = W1[3, 0];
-            omega01[0] = W1[4, 0];
-            kappa01[0] = W1[5, 0];
             Xs1[1] = W2[0, 0];
             Ys1[1] = W2[1, 0];
             Zs1[1] = W2[2, 0];
-            phi01[1] = W2[3, 0];
-            omega01[1] = W2[4, 0];
-            kappa01[1] = W2[5, 0];
             Xs1[2] = W3[0, 0];
             Ys1[2] = W3[1, 0];
             Zs1[2] = W3[2, 0];
-            phi01[2] = W3[3, 0];
-            omega01[2] = W3[4, 0];
-            kappa01[2] = W3[5, 0];
             Xs1[3] = W4[0, 0];
             Ys1[3] = W4[1, 0];
             Zs1[3] = W4[2, 0];
-            phi01[3] = W4[3, 0];
-            omega01[3] = W4[4, 0];
-            kappa01[3] = W4[5, 0];
             Xs1[4] = W5[0, 0];
             Ys1[4] = W5[1, 0];
             Zs1[4] = W5[2, 0];
-            phi01[4] = W5[3, 0];
-            omega01[4] = W5[4, 0];
-            kappa01[4] = W5[5, 0];
             Xs1[5] = W6[0, 0];
             Ys1[5] = W6[1, 0];
             Zs1[5] = W6[2, 0];
-            phi01[5] = W6[3, 0];
-            omega01[5] = W6[4, 0];
-            kappa01[5] = W6[5, 0];
             double[,] chushi1 = new double[8, 6];
             double[,] chushi2 = new double[8, 6];
             double[,] chushi3 = new double[8, 6];
@@ -707,7 +644,6 @@ namespace Handy_Calculator
 
             //条件方程为
             double[,] B = new double[6, 6 + 3 * 2];
-            double[,] l = new double[6, 1];
             double[,] R1 = { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } };
             double[,] Wx = new double[6, 1];
             //赋值求得初值
@@ -837,9 +773,6 @@ namespace Handy_Calculator
         }
         public static double[,] Get_C1(double[] x, double[] y, double[] X, double[] Y, double[] Z, double Xs0, double Ys0, double Zs0, double[,] R)
         {
-            double f = 4547.93519;
-            double x0 = 47.48571;
-            double y0 = 12.02756;
             double a1 = R[0, 0];
             double a2 = R[0, 1];
             double a3 = R[0, 2];
@@ -881,9 +814,6 @@ namespace Handy_Calculator
         }
         public static double[,] Get_Wx1(double[] x, double[] y, double[] X, double[] Y, double[] Z, double Xs0, double Ys0, double Zs0, double[,] R)
         {
-            double f = 4547.93519;
-            double x0 = 47.48571;
-            double y0 = 12.02756;
             double a1 = R[0, 0];
             double a2 = R[0, 1];
             double a3 = R[0, 2];
@@ -1034,46 +964,32 @@ namespace Handy_Calculator
             for (; i < n; i++)
             {
                 string s1 = st40_1[i];
-                char[] chararr1 = new char[1];
-                chararr1[0] = ' ';
-                string[] str1 = s1.Split(chararr1);
+                string[] str1 = s1.Split(' ');
                 chr[i] = str1[0];
                 x1[i] = double.Parse(str1[1]);
                 y1[i] = double.Parse(str1[2]);
                 string s2 = st40_2[i];
-                char[] chararr2 = new char[1];
-                chararr2[0] = ' ';
-                string[] str2 = s2.Split(chararr2);
+                string[] str2 = s2.Split(' ');
                 x2[i] = double.Parse(str2[1]);
                 y2[i] = double.Parse(str2[2]);
                 string s3 = st40_3[i];
-                char[] chararr3 = new char[1];
-                chararr3[0] = ' ';
-                string[] str3 = s3.Split(chararr3);
+                string[] str3 = s3.Split(' ');
                 x3[i] = double.Parse(str3[1]);
                 y3[i] = double.Parse(str3[2]);
                 string s4 = st40_4[i];
-                char[] chararr4 = new char[1];
-                chararr4[0] = ' ';
-                string[] str4 = s4.Split(chararr4);
+                string[] str4 = s4.Split(' ');
                 x4[i] = double.Parse(str4[1]);
                 y4[i] = double.Parse(str4[2]);
                 string s5 = st40_5[i];
-                char[] chararr5 = new char[1];
-                chararr5[0] = ' ';
-                string[] str5 = s5.Split(chararr5);
+                string[] str5 = s5.Split(' ');
                 x5[i] = double.Parse(str5[1]);
                 y5[i] = double.Parse(str5[2]);
                 string s6 = st40_6[i];
-                char[] chararr6 = new char[1];
-                chararr6[0] = ' ';
-                string[] str6 = s6.Split(chararr6);
+                string[] str6 = s6.Split(' ');
                 x6[i] = double.Parse(str6[1]);
                 y6[i] = double.Parse(str6[2]);
                 string s7 = st40_7[i];
-                char[] chararr7 = new char[1];
-                chararr7[0] = ' ';
-                string[] str7 = s7.Split(chararr7);
+                string[] str7 = s7.Split(' ');
                 x77[i] = double.Parse(str7[3]);
                 y77[i] = double.Parse(str7[6]);
                 z77[i] = double.Parse(str7[9]);
@@ -1290,38 +1206,22 @@ namespace Handy_Calculator
                 }
             }
             progressBar1.Value += 10;
-            double[] x111 = new double[124];
-            double[] y111 = new double[124];
-            double[] x222 = new double[124];
-            double[] y222 = new double[124];
-            double[] x333 = new double[124];
-            double[] y333 = new double[124];
-            double[] x444 = new double[124];
-            double[] y444 = new double[124];
-            double[] x555 = new double[124];
-            double[] y555 = new double[124];
-            double[] x666 = new double[124];
-            double[] y666 = new double[124];
-            x111 = x11.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            y111 = y11.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            x222 = x22.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            y222 = y22.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            x333 = x33.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            y333 = y33.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            x444 = x44.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            y444 = y44.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            x555 = x55.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            y555 = y55.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            x666 = x66.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            y666 = y66.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] X1 = new double[124];
-            double[] Y1 = new double[124];
-            double[] Z1 = new double[124];
-            string[] cctp = new string[124];
-            X1 = x77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            Y1 = y77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            Z1 = z77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            cctp = chr.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] x111 = x11.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] y111 = y11.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] x222 = x22.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] y222 = y22.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] x333 = x33.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] y333 = y33.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] x444 = x44.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] y444 = y44.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] x555 = x55.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] y555 = y55.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] x666 = x66.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] y666 = y66.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] X1 = x77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] Y1 = y77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] Z1 = z77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            string[] cctp = chr.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
 
             progressBar1.Value += 10;
             double Xs = 0;
@@ -1361,16 +1261,11 @@ namespace Handy_Calculator
 
             progressBar1.Value += 10;
 
-            double[,] quancheng1 = new double[124 * 12, 36];
-            double[,] quancheng2 = new double[8 * 12, 36];
-            double[,] quancheng3 = new double[124 * 12, 124 * 3];
-            double[,] quancheng4 = new double[124 * 12, 1];
-            double[,] quancheng5 = new double[8 * 12, 1];
-            quancheng1 =Get_AAAA1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-            quancheng2 =Get_AAAA2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);//给初值前8个点的
-            quancheng3 = Get_BBBB(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-            quancheng4 = Get_LL1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-            quancheng5 = Get_LL2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);
+            double[,] quancheng1 =Get_AAAA1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+            double[,] quancheng2 =Get_AAAA2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);//给初值前8个点的
+            double[,] quancheng3 = Get_BBBB(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+            double[,] quancheng4 = Get_LL1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+            double[,] quancheng5 = Get_LL2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);
             double[,] zzz = Get_XX(quancheng1, quancheng2, quancheng3, quancheng4, quancheng5);//下满的XYZ就是反算得到的加密点坐标
             for (int qqq = 0; qqq < 6; qqq++)//外方位元素初值
             {

@@ -228,7 +228,6 @@ namespace Handy_Calculator
                         // X*k1+Y used below.
                         a.X = i;
                         a.Y = j;
-                        bool visit = false;
                         q[index] = new Node(a);
                         nobar++;
                     }
@@ -254,7 +253,6 @@ namespace Handy_Calculator
             int x = 0, y = 0;
             int i = first.X;
             int j = first.Y;
-            int count = 0;
             Queue<Node> visit = new Queue<Node>();
             while (true)
             {
@@ -313,7 +311,6 @@ namespace Handy_Calculator
 
                 // This runs even when q[m] is null, so the search start must be a free cell.
                 q[m].Visisted = true;
-                count++;
                 if (visit.Count != 0)//没有遍历所有的节点，队列中不为0
                 {
                     //队列的出：

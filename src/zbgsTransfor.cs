@@ -37,12 +37,12 @@ namespace Handy_Calculator
         {
             int n = pt.Length;
             Point[] ptn = new Point[n];
-            double a=0, b = 0, e2, e, E, E2, f;
+            double a=0, b = 0, e;
             
             if (mod == 1) { a = 6378140; b = 6356755.2881575275; }
             else if(mod==2){ a = 6378245; b = 6356863.0187730473; }
             double[] tq = Get_TQ(a, b);
-            e = tq[3]; E = tq[4]; 
+            e = tq[3];
             
             double B, B0;
             for(int i = 0; i < n; i++)
@@ -79,11 +79,11 @@ namespace Handy_Calculator
             int n = pt.Length;
             Point[] ptn=new Point[n];
             // Any mod other than 1 or 2 leaves a and b at zero, and the results come out NaN.
-            double a=0, b = 0, e2, e, E, E2, f;
+            double a=0, b = 0, e;
             if (mod == 1) { a = 6378140; b = 6356755.2881575275; }
             else if(mod==2){ a = 6378245; b = 6356863.0187730473; }
             double[] tq = Get_TQ(a,b);
-            e = tq[3]; E = tq[4]; 
+            e = tq[3];
             for (int i = 0;i < n; i++)
             {
                 Point p = pt[i];
@@ -182,7 +182,7 @@ namespace Handy_Calculator
             double a = 0, b = 0, c_e2, c_et2;
             // Seconds of arc per radian, 180*3600/π; l below is converted to seconds so it can be
             // divided by powers of this.
-            double p = 206264.80624709635515647335733078;
+            double p = Common.ro;
             double B = Bd * Math.PI / 180.0;
             Angle B1 = new Angle(B);
             double[] c = new double[4];
@@ -200,7 +200,7 @@ namespace Handy_Calculator
             // With 6-degree zones, a longitude of 117 degrees gives zone 20 and a central meridian
             // of 117, so l = 0; in 3-degree zones it gives zone 39 with central meridian 117.
             if (dd == 6) { sbh = (Int32)(L / 6) + 1; l = L - 6 * sbh + 3; }
-            else { sbh = (int)(Math.Round((double)L/3)); l = L - 3 * sbh; }
+            else { sbh = (int)Math.Round(L / 3); l = L - 3 * sbh; }
             // The series is evaluated on |l| and the sign is put back on y at the end.
             if (l < 0) f = -1;
             l = l * f;
@@ -268,7 +268,6 @@ namespace Handy_Calculator
         public static double[] GSTY_F(double x, double y, int mod = 1)
         {
             double a = 0, b = 0, c_e2, c_et2;
-            double p = 206264.80624709635515647335733078;
             double[] c = new double[4];
             if (mod == 1)
             { a = 6378140d; b = 6356755.2881575275d; c[0] = 111133.005; c[1] = 32009.858; c[2] = 133.96; c[3] = 0.698; }
