@@ -6,9 +6,9 @@ namespace Handy_Calculator
     /// </summary>
     public static class Common
     {
-        public static string Helpfp = "";
+        public static string EditorPath = "";
         public static double ro = 206264.80624709635515647335733078;
         public static string gsP0 = "";
-        public static int ddd = 6;
+        public static int zoneWidth = 6;
     }
 }

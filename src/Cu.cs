@@ -56,11 +56,11 @@ namespace Handy_Calculator
             // Row 0 needs columns 0–12, and row 1 stores station chainages from column 6. With 6
             // or fewer stations, 13 columns hold everything. With more, 2*size columns are needed
             // for the x/y pairs in rows 2–3.
-            int num, size = DQ.Length;
-            if (size <= 6) num = 13;
-            else num = 2 * size;
+            int cols, size = DQ.Length;
+            if (size <= 6) cols = 13;
+            else cols = 2 * size;
 
-            double[,] data = new double[4, num];
+            double[,] data = new double[4, cols];
             // Worked example: R=500 and a=40° give T=500·tan20°=181.985, L=349.066,
             // E=500·(sec20°−1)=32.089 and q=2T−L=14.904.
             Angle a2 = a / 2;
@@ -235,11 +235,11 @@ namespace Handy_Calculator
 
             // Row 0 uses columns 0–17, and row 1 stores chainages from column 8. With 9 or fewer
             // stations, 18 columns are enough. Otherwise 2*size columns cover the pairs.
-            int num, size = DQ.Length;
-            if (size <= 9) num = 18;
-            else num = 2 * size;
+            int cols, size = DQ.Length;
+            if (size <= 9) cols = 18;
+            else cols = 2 * size;
 
-            double[,] data = new double[4, num];
+            double[,] data = new double[4, cols];
             Angle a2 = a / 2;
             // Worked example: Ls=60 and R=500 give m=30−216000/(240·250000)=29.9964,
             // p=3600/12000=0.3 and beta=60/1000=0.06 rad.

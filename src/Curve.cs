@@ -62,18 +62,18 @@ namespace Handy_Calculator
             Point[] YD = new Point[2];
             YD[0] = new Point(JD_X, JD_Y, 0, "0");
             YD[1] = new Point(DX_X, DX_Y, 0, "0");
-            string[] num1, num2;
+            string[] lines, parts;
             string DQ = s1.DK_dq.Text;
             // Each line must be in "K+metres" form, such as "12+345.6". Every line is parsed, so a
             // blank or trailing empty line makes Parse throw.
-            num1 = DQ.Split('\n');
-            int size = num1.Length;
+            lines = DQ.Split('\n');
+            int size = lines.Length;
             DK[] DQT = new DK[size];
             for (int i = 0; i < size; ++i)
             {
-                string ds = num1[i];
-                num2 = ds.Split('+');
-                DQT[i] = new DK(int.Parse(num2[0]), double.Parse(num2[1]));
+                string ds = lines[i];
+                parts = ds.Split('+');
+                DQT[i] = new DK(int.Parse(parts[0]), double.Parse(parts[1]));
             }
             DK JD = new DK(int.Parse(s1.DK_I.Text), double.Parse(s1.DK_D.Text));
             var M_O = Cu.YQX_D(R, a, JD, DQT, YD, pd);
@@ -173,16 +173,16 @@ namespace Handy_Calculator
             Point[] YD = new Point[2];
             YD[0] = new Point(JD_X, JD_Y, 0, "0");
             YD[1] = new Point(DX_X, DX_Y, 0, "0");
-            string[] num1, num2;
+            string[] lines, parts;
             string DQ = h1.DK_dq.Text;
-            num1 = DQ.Split('\n');
-            int size = num1.Length;
+            lines = DQ.Split('\n');
+            int size = lines.Length;
             DK[] DQT = new DK[size];
             for (int i = 0; i < size; ++i)
             {
-                string ds = num1[i];
-                num2 = ds.Split('+');
-                DQT[i] = new DK(int.Parse(num2[0]), double.Parse(num2[1]));
+                string ds = lines[i];
+                parts = ds.Split('+');
+                DQT[i] = new DK(int.Parse(parts[0]), double.Parse(parts[1]));
             }
             DK JD = new DK(int.Parse(h1.DK_I.Text), double.Parse(h1.DK_D.Text));
             var M_O = Cu.YQX_H(R, a, Ls, JD, DQT, YD, pd);

@@ -122,14 +122,14 @@ namespace Handy_Calculator
                 // Runs of separators collapse, so "1,,2" yields two values; a blank line yields
                 // none and is skipped.
                 string[] line2 = line1.Split(fenge, StringSplitOptions.RemoveEmptyEntries);
-                // lump indexes the last value: "a b c" with output "," becomes "a,b,c\n".
-                int lump = line2.Length-1;
-                if (lump < 0) continue;
-                for (int j = 0; j < lump; j++)
+                // last is the index of the final value: "a b c" with output "," becomes "a,b,c\n".
+                int last = line2.Length-1;
+                if (last < 0) continue;
+                for (int j = 0; j < last; j++)
                 {
                     sOut = sOut + line2[j] + sBoutput;
                 }
-                sOut = sOut + line2[lump] + "\n";
+                sOut = sOut + line2[last] + "\n";
             }
             tBOutput.Text = sOut;
         }

@@ -22,8 +22,8 @@ namespace Handy_Calculator
             }
             else
             {
-                if (this.rB3.Checked) Common.ddd = 3;
-                else Common.ddd = 6;
+                if (this.rB3.Checked) Common.zoneWidth = 3;
+                else Common.zoneWidth = 6;
             }
             this.Visible = false;
             

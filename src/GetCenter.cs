@@ -256,12 +256,12 @@ namespace Handy_Calculator
                 A[i, 2] = 2 * (z1 - z0);
                 B[i, 0] = p1.Dis2To0() - p0.Dis2To0();
             }
-            NSMatrix.Matrix ttt1 = A.Transpose() * A;
-            ttt1.InvertGaussJordan();
-            NSMatrix.Matrix ttt2 = ttt1 * A.Transpose() * B;
-            double xx = ttt2[0, 0];
-            double yy = ttt2[1, 0];
-            double zz = ttt2[2, 0];
+            NSMatrix.Matrix temp1 = A.Transpose() * A;
+            temp1.InvertGaussJordan();
+            NSMatrix.Matrix X0 = temp1 * A.Transpose() * B;
+            double xx = X0[0, 0];
+            double yy = X0[1, 0];
+            double zz = X0[2, 0];
             double R = 0.0;
             double R1 = 0;
             Point cent = new Point(xx, yy, zz, "0");

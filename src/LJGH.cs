@@ -7,7 +7,7 @@ namespace Handy_Calculator
 {
     /// <summary>
     /// 机器人路径规划: reads a 0/1 grid map, searches a path from the start to the goal with
-    /// tree.Creat, lists the path cells and draws the grid.
+    /// tree.Create, lists the path cells and draws the grid.
     /// </summary>
     public partial class LJGH : Form
     {
@@ -34,14 +34,14 @@ namespace Handy_Calculator
             string[] s1 = Read.Split(tB_Start.Text), s2 = Read.Split(tB_End.Text);
             System.Drawing.Point first = new System.Drawing.Point(int.Parse(s1[0]), int.Parse(s1[1]));
             System.Drawing.Point last = new System.Drawing.Point(int.Parse(s2[0]), int.Parse(s2[1]));
-            tree R = new tree().Creat(barrier, k1, k2, first, last, null);
+            tree R = new tree().Create(barrier, k1, k2, first, last, null);
             if (R == null)
             {
                 MessageBox.Show("Sorry! There is no path from the start to the goal!");
                 return;
             }
             //出栈顺序：起点 -> 终点
-            Stack<Node> path = R.level_in_x(R.Root, last, new Stack<Node>(), R.Root);
+            Stack<Node> path = R.Backtrack(R.Root, last, new Stack<Node>(), R.Root);
             List<System.Drawing.Point> cells = new List<System.Drawing.Point>();
             string str = "";
             while (path.Count != 0)

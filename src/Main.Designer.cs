@@ -42,7 +42,7 @@ namespace Handy_Calculator
             this.label1 = new System.Windows.Forms.Label();
             this.rT = new System.Windows.Forms.RichTextBox();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.清除ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.新建ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.打开ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.保存ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.另存ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -247,7 +247,7 @@ namespace Handy_Calculator
             // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.清除ToolStripMenuItem,
+            this.新建ToolStripMenuItem,
             this.打开ToolStripMenuItem,
             this.保存ToolStripMenuItem,
             this.另存ToolStripMenuItem,
@@ -255,12 +255,12 @@ namespace Handy_Calculator
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(101, 114);
             // 
-            // 清除ToolStripMenuItem
+            // 新建ToolStripMenuItem
             // 
-            this.清除ToolStripMenuItem.Name = "清除ToolStripMenuItem";
-            this.清除ToolStripMenuItem.Size = new System.Drawing.Size(100, 22);
-            this.清除ToolStripMenuItem.Text = "新建";
-            this.清除ToolStripMenuItem.Click += new System.EventHandler(this.New_Click);
+            this.新建ToolStripMenuItem.Name = "新建ToolStripMenuItem";
+            this.新建ToolStripMenuItem.Size = new System.Drawing.Size(100, 22);
+            this.新建ToolStripMenuItem.Text = "新建";
+            this.新建ToolStripMenuItem.Click += new System.EventHandler(this.New_Click);
             // 
             // 打开ToolStripMenuItem
             // 
@@ -337,7 +337,7 @@ namespace Handy_Calculator
         private System.Windows.Forms.RichTextBox rT;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem 清除ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 新建ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 打开ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 保存ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 另存ToolStripMenuItem;

@@ -8,7 +8,7 @@ namespace Handy_Calculator
     {
         #region constructor【构造函数】
         /// <summary>
-        /// Startup only builds the designer controls; the file path lives in Common.Helpfp, not on
+        /// Startup only builds the designer controls; the file path lives in Common.EditorPath, not on
         /// this form.
         /// </summary>
         public Main()
@@ -21,19 +21,19 @@ namespace Handy_Calculator
         #region [1]新建
 
         /// <summary>
-        /// Clears the text, the path label and Common.Helpfp, so the new text is saved only through
+        /// Clears the text, the path label and Common.EditorPath, so the new text is saved only through
         /// Save As.
         /// </summary>
         private void New_Click(object sender, EventArgs e)
         {
-            Common.Helpfp = "";
+            Common.EditorPath = "";
             this.rT.Text = "";
             this.label1.Text = "";
         }
         #endregion
         #region [2]打开
         /// <summary>
-        /// Stores the chosen path in Common.Helpfp so Save can write back to the same file later.
+        /// Stores the chosen path in Common.EditorPath so Save can write back to the same file later.
         /// </summary>
         private void Open_Click(object sender, EventArgs e)
         {
@@ -49,8 +49,7 @@ namespace Handy_Calculator
             {
                 StreamReader sr = new StreamReader(ofd.FileName);
                 this.label1.Text = ofd.FileName;
-                //【需要读入一个文件路径到类中】
-                Common.Helpfp = ofd.FileName;
+                Common.EditorPath = ofd.FileName;
                 this.rT.Text = sr.ReadToEnd();
                 sr.Close();
             }
@@ -58,22 +57,22 @@ namespace Handy_Calculator
         #endregion
         #region [3]关闭
         /// <summary>
-        /// Emptying Common.Helpfp makes Save refuse until another file is opened.
+        /// Emptying Common.EditorPath makes Save refuse until another file is opened.
         /// </summary>
         private void Close_Click(object sender, EventArgs e)
         {
-            Common.Helpfp = "";
+            Common.EditorPath = "";
             this.rT.Text = "";
             this.label1.Text = "";
         }
         #endregion
         #region [4]保存
         /// <summary>
-        /// An empty Common.Helpfp means no file is open, so only Save As can write.
+        /// An empty Common.EditorPath means no file is open, so only Save As can write.
         /// </summary>
         private void Save_Click(object sender, EventArgs e)
         {
-            string temp_s = Common.Helpfp;
+            string temp_s = Common.EditorPath;
             if (temp_s == "")
             {
                 MessageBox.Show("Sorry, you can't save, you can save as...");
@@ -110,7 +109,7 @@ namespace Handy_Calculator
             if (!Read.BeforRead(path))
                 return;
             label1.Text = path;
-            Common.Helpfp = path;
+            Common.EditorPath = path;
 
             // FileMode.Create truncates whatever OpenFile left, so the file ends up holding only
             // the editor text.
@@ -171,7 +170,7 @@ namespace Handy_Calculator
             zDX.Show();
         }
         #endregion
-        #region[6]激光雷达
+        #region[6]路径规划
         private void LJGHToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form  ljgh= new LJGH();
@@ -208,8 +207,8 @@ namespace Handy_Calculator
         #region[3]摄影测量
         private void SYCLToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form ZLZB = new SYCL();
-            ZLZB.Show();
+            Form sycl = new SYCL();
+            sycl.Show();
         }
         #endregion
         #endregion

@@ -45,9 +45,9 @@ namespace Handy_Calculator
             int i = 0;
             if (!BeforRead(txt)) return i;
             StreamReader SR = new StreamReader(txt);
-            string text1 = SR.ReadLine();
-            while (text1 != null)
-            { if (Split(text1) != null) i++; text1 = SR.ReadLine(); }
+            string line = SR.ReadLine();
+            while (line != null)
+            { if (Split(line) != null) i++; line = SR.ReadLine(); }
             SR.Close();
             return i;
         }
@@ -58,17 +58,17 @@ namespace Handy_Calculator
             int l = getTextRows(txt);//获得行数
             Point[] pt = new Point[l];
             StreamReader SR = new StreamReader(txt);
-            string text1 = SR.ReadLine();
-            while (text1 != null)
+            string line = SR.ReadLine();
+            while (line != null)
             {
-                string[] sp = Split(text1);
+                string[] sp = Split(line);
                 if(sp!=null)
                 {
                     Point p = new Point(sp,mod);
                     pt[i] = p;
                     i++;
                 }
-                text1 = SR.ReadLine();
+                line = SR.ReadLine();
             }
             SR.Close();
             return pt;

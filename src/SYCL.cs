@@ -75,11 +75,11 @@ namespace Handy_Calculator
                     A[i, j] = A2[i - 1488, j];
                 }
             }
-            double[,] AAA = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.Transpose(A), A);
-            double[,] Qxx = GSFPC.Matrix.QIUNI(AAA);
-            double[,] tempmmm = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.Transpose(A), l);
-            double[,] zzz = GSFPC.Matrix.MultiplyMatrix(Qxx, tempmmm);
-            return zzz;
+            double[,] ATA = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.Transpose(A), A);
+            double[,] Qxx = GSFPC.Matrix.QIUNI(ATA);
+            double[,] ATl = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.Transpose(A), l);
+            double[,] dX = GSFPC.Matrix.MultiplyMatrix(Qxx, ATl);
+            return dX;
         }
         public static double[,] Get_R(double phi0,  double omega0, double kappa0)
         {
@@ -652,7 +652,7 @@ namespace Handy_Calculator
             B = Get_C1(x, y, X, Y, Z, Xs0, Ys0, Zs0, R1);
             Wx = Get_Wx1(x, y, X, Y, Z, Xs0, Ys0, Zs0, R1);
             double[,] Xx = Get_X1(A1, L1, B, Wx);
-            double ghfm = 0.0000001;
+            double tolerance = 0.0000001;
             do
             {
                 Xs0 = Xs0 + Xx[0, 0];
@@ -672,8 +672,8 @@ namespace Handy_Calculator
                 B = Get_C1(x, y, X, Y, Z, Xs0, Ys0, Zs0, R1);
                 Wx = Get_Wx1(x, y, X, Y, Z, Xs0, Ys0, Zs0, R1);
                 Xx = Get_X1(A1, L1, B, Wx);
-            } while (Math.Abs(Xx[0, 0]) >= ghfm || Math.Abs(Xx[1, 0]) >= ghfm || Math.Abs(Xx[2, 0]) >= ghfm ||Math.Abs(Xx[3,0]) >= ghfm || Math.Abs(Xx[4,0]) >= ghfm || Math.Abs(Xx[5,0]) >= ghfm || 
-                Math.Abs(Xx[6, 0]) >= ghfm || Math.Abs(Xx[7, 0]) >= ghfm || Math.Abs(Xx[8, 0]) >= ghfm || Math.Abs(Xx[9, 0]) >= ghfm || Math.Abs(Xx[10, 0]) >= ghfm ||Math.Abs(Xx[11,0]) >=ghfm);
+            } while (Math.Abs(Xx[0, 0]) >= tolerance || Math.Abs(Xx[1, 0]) >= tolerance || Math.Abs(Xx[2, 0]) >= tolerance ||Math.Abs(Xx[3,0]) >= tolerance || Math.Abs(Xx[4,0]) >= tolerance || Math.Abs(Xx[5,0]) >= tolerance || 
+                Math.Abs(Xx[6, 0]) >= tolerance || Math.Abs(Xx[7, 0]) >= tolerance || Math.Abs(Xx[8, 0]) >= tolerance || Math.Abs(Xx[9, 0]) >= tolerance || Math.Abs(Xx[10, 0]) >= tolerance ||Math.Abs(Xx[11,0]) >=tolerance);
             double a1 = R1[0, 0] + Xx[3, 0];
             double a2 = R1[0, 1] + Xx[4, 0];
             double a3 = R1[0, 2] + Xx[5, 0];
@@ -837,10 +837,10 @@ namespace Handy_Calculator
         public static double[,] Get_X1(double[,] B, double[,] L, double[,] C, double[,] Wx)
         {
 
-            double[,] BT = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.Transpose(B), B);//BT可以先赋值好避免循环内重复计算
+            double[,] BTB = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.Transpose(B), B);//BTB可以先赋值好避免循环内重复计算
             double[,] temp1 = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.Transpose(B), L);
 
-            double[,] BTBI = GSFPC.Matrix.QIUNI(BT);
+            double[,] BTBI = GSFPC.Matrix.QIUNI(BTB);
             double[,] temp2new = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.MultiplyMatrix(C, BTBI), GSFPC.Matrix.Transpose(C));
 
             double[,] temp2newN = GSFPC.Matrix.QIUNI(temp2new);
@@ -848,8 +848,8 @@ namespace Handy_Calculator
             double[,] temp4new = GSFPC.Matrix.MultiplyMatrix(BTBI, temp3newCT);
 
             double[,] temp5new = GSFPC.Matrix.MultiplyMatrix(temp4new, temp2newN);//temp4 * temo2N
-            double[,] temp6mew = GSFPC.Matrix.MultiplyMatrix(temp5new, C);
-            double[,] temp7new = GSFPC.Matrix.MultiplyMatrix(temp6mew, BTBI);
+            double[,] temp6new = GSFPC.Matrix.MultiplyMatrix(temp5new, C);
+            double[,] temp7new = GSFPC.Matrix.MultiplyMatrix(temp6new, BTBI);
             double[,] temp8new = GSFPC.Matrix.SubMatrix(BTBI, temp7new);
             double[,] temp9new = GSFPC.Matrix.MultiplyMatrix(temp8new, temp1);
             double[,] temp10new = GSFPC.Matrix.MultiplyMatrix(temp5new,  Wx);
@@ -924,15 +924,15 @@ namespace Handy_Calculator
             double K2 = 1.83462e-16;
             double P1 = -2.24419e-8;
             double P2 = 1.7682e-8;
-            string[] st40_1 = ReadFile("data\\SYCL\\001.txt");
-            string[] st40_2 = ReadFile("data\\SYCL\\002.txt");
-            string[] st40_3 = ReadFile("data\\SYCL\\003.txt");
-            string[] st40_4 = ReadFile("data\\SYCL\\004.txt");
-            string[] st40_5 = ReadFile("data\\SYCL\\005.txt");
-            string[] st40_6 = ReadFile("data\\SYCL\\006.txt");
-            string[] st40_7 = ReadFile("data\\SYCL\\物点坐标.TXT");
-            int n = st40_1.Length;
-            string[] chr = new string[n];//点名数组
+            string[] lines1 = ReadFile("data\\SYCL\\001.txt");
+            string[] lines2 = ReadFile("data\\SYCL\\002.txt");
+            string[] lines3 = ReadFile("data\\SYCL\\003.txt");
+            string[] lines4 = ReadFile("data\\SYCL\\004.txt");
+            string[] lines5 = ReadFile("data\\SYCL\\005.txt");
+            string[] lines6 = ReadFile("data\\SYCL\\006.txt");
+            string[] lines7 = ReadFile("data\\SYCL\\物点坐标.TXT");
+            int n = lines1.Length;
+            string[] names = new string[n];//点名数组
             double[] x1 = new double[n];
             double[] y1 = new double[n];
             double[] x2 = new double[n];
@@ -963,32 +963,32 @@ namespace Handy_Calculator
             int i = 0;
             for (; i < n; i++)
             {
-                string s1 = st40_1[i];
+                string s1 = lines1[i];
                 string[] str1 = s1.Split(' ');
-                chr[i] = str1[0];
+                names[i] = str1[0];
                 x1[i] = double.Parse(str1[1]);
                 y1[i] = double.Parse(str1[2]);
-                string s2 = st40_2[i];
+                string s2 = lines2[i];
                 string[] str2 = s2.Split(' ');
                 x2[i] = double.Parse(str2[1]);
                 y2[i] = double.Parse(str2[2]);
-                string s3 = st40_3[i];
+                string s3 = lines3[i];
                 string[] str3 = s3.Split(' ');
                 x3[i] = double.Parse(str3[1]);
                 y3[i] = double.Parse(str3[2]);
-                string s4 = st40_4[i];
+                string s4 = lines4[i];
                 string[] str4 = s4.Split(' ');
                 x4[i] = double.Parse(str4[1]);
                 y4[i] = double.Parse(str4[2]);
-                string s5 = st40_5[i];
+                string s5 = lines5[i];
                 string[] str5 = s5.Split(' ');
                 x5[i] = double.Parse(str5[1]);
                 y5[i] = double.Parse(str5[2]);
-                string s6 = st40_6[i];
+                string s6 = lines6[i];
                 string[] str6 = s6.Split(' ');
                 x6[i] = double.Parse(str6[1]);
                 y6[i] = double.Parse(str6[2]);
-                string s7 = st40_7[i];
+                string s7 = lines7[i];
                 string[] str7 = s7.Split(' ');
                 x77[i] = double.Parse(str7[3]);
                 y77[i] = double.Parse(str7[6]);
@@ -1039,7 +1039,7 @@ namespace Handy_Calculator
             double[] x77s = new double[8];
             double[] y77s = new double[8];
             double[] z77s = new double[8];
-            string[] chrs = new string[8];
+            string[] controlNames = new string[8];
             //点名选择点名，并且赋值
             //4201
             // 4211
@@ -1052,9 +1052,9 @@ namespace Handy_Calculator
             i = 0;
             for (; i < n; i++)
             {
-                if (chr[i] == "4201")
+                if (names[i] == "4201")
                 {
-                    chrs[0] = chr[i];
+                    controlNames[0] = names[i];
                     x11s[0] = x11[i];
                     y11s[0] = y11[i];
                     x22s[0] = x22[i];
@@ -1071,9 +1071,9 @@ namespace Handy_Calculator
                     y77s[0] = y77[i];
                     z77s[0] = z77[i];
                 }
-                if (chr[i] == "4211")
+                if (names[i] == "4211")
                 {
-                    chrs[1] = chr[i];
+                    controlNames[1] = names[i];
                     x11s[1] = x11[i];
                     y11s[1] = y11[i];
                     x22s[1] = x22[i];
@@ -1090,9 +1090,9 @@ namespace Handy_Calculator
                     y77s[1] = y77[i];
                     z77s[1] = z77[i];
                 }
-                if (chr[i] == "2201")
+                if (names[i] == "2201")
                 {
-                    chrs[2] = chr[i];
+                    controlNames[2] = names[i];
                     x11s[2] = x11[i];
                     y11s[2] = y11[i];
                     x22s[2] = x22[i];
@@ -1109,9 +1109,9 @@ namespace Handy_Calculator
                     y77s[2] = y77[i];
                     z77s[2] = z77[i];
                 }
-                if (chr[i] == "2209")
+                if (names[i] == "2209")
                 {
-                    chrs[3] = chr[i];
+                    controlNames[3] = names[i];
                     x11s[3] = x11[i];
                     y11s[3] = y11[i];
                     x22s[3] = x22[i];
@@ -1128,9 +1128,9 @@ namespace Handy_Calculator
                     y77s[3] = y77[i];
                     z77s[3] = z77[i];
                 }
-                if (chr[i] == "4509")
+                if (names[i] == "4509")
                 {
-                    chrs[4] = chr[i];
+                    controlNames[4] = names[i];
                     x11s[4] = x11[i];
                     y11s[4] = y11[i];
                     x22s[4] = x22[i];
@@ -1147,9 +1147,9 @@ namespace Handy_Calculator
                     y77s[4] = y77[i];
                     z77s[4] = z77[i];
                 }
-                if (chr[i] == "4601")
+                if (names[i] == "4601")
                 {
-                    chrs[5] = chr[i];
+                    controlNames[5] = names[i];
                     x11s[5] = x11[i];
                     y11s[5] = y11[i];
                     x22s[5] = x22[i];
@@ -1166,9 +1166,9 @@ namespace Handy_Calculator
                     y77s[5] = y77[i];
                     z77s[5] = z77[i];
                 }
-                if (chr[i] == "2601")
+                if (names[i] == "2601")
                 {
-                    chrs[6] = chr[i];
+                    controlNames[6] = names[i];
                     x11s[6] = x11[i];
                     y11s[6] = y11[i];
                     x22s[6] = x22[i];
@@ -1185,9 +1185,9 @@ namespace Handy_Calculator
                     y77s[6] = y77[i];
                     z77s[6] = z77[i];
                 }
-                if (chr[i] == "2609")
+                if (names[i] == "2609")
                 {
-                    chrs[7] = chr[i];
+                    controlNames[7] = names[i];
                     x11s[7] = x11[i];
                     y11s[7] = y11[i];
                     x22s[7] = x22[i];
@@ -1206,28 +1206,28 @@ namespace Handy_Calculator
                 }
             }
             progressBar1.Value += 10;
-            double[] x111 = x11.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] y111 = y11.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] x222 = x22.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] y222 = y22.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] x333 = x33.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] y333 = y33.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] x444 = x44.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] y444 = y44.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] x555 = x55.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] y555 = y55.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] x666 = x66.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] y666 = y66.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] X1 = x77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] Y1 = y77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            double[] Z1 = z77.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
-            string[] cctp = chr.Where((v, k) => !chrs.Contains(chr[k])).ToArray();
+            double[] x111 = x11.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] y111 = y11.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] x222 = x22.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] y222 = y22.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] x333 = x33.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] y333 = y33.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] x444 = x44.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] y444 = y44.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] x555 = x55.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] y555 = y55.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] x666 = x66.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] y666 = y66.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] X1 = x77.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] Y1 = y77.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            double[] Z1 = z77.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
+            string[] tieNames = names.Where((v, k) => !controlNames.Contains(names[k])).ToArray();
 
             progressBar1.Value += 10;
             double Xs = 0;
             double Ys = 0;
             double Zs = 0;
-            double gggg = Math.Sqrt((x77s[0] - x77s[1]) * (x77s[0] - x77s[1]) + (y77s[0] - y77s[1]) * (y77s[0] - y77s[1]) + (z77s[0] - z77s[1]) * (z77s[0] - z77s[1])) / Math.Sqrt((x11s[0] - x11s[1]) * (x11s[0] - x11s[1]) + (y11s[0] - y11s[1]) * (y11s[0] - y11s[1]));
+            double scale = Math.Sqrt((x77s[0] - x77s[1]) * (x77s[0] - x77s[1]) + (y77s[0] - y77s[1]) * (y77s[0] - y77s[1]) + (z77s[0] - z77s[1]) * (z77s[0] - z77s[1])) / Math.Sqrt((x11s[0] - x11s[1]) * (x11s[0] - x11s[1]) + (y11s[0] - y11s[1]) * (y11s[0] - y11s[1]));
             for (int k = 0; k < 8; k++)
             {
                 Xs = Xs + x77s[k];
@@ -1243,7 +1243,7 @@ namespace Handy_Calculator
             double Xs0, Ys0, Zs0;
             Xs0 = Xs / 8;
             Ys0 = Ys / 8;
-            Zs0 = Zs / 8 + f * gggg;
+            Zs0 = Zs / 8 + f * scale;
 
             double[,] wys1 = Get_wfwys(x11s, y11s, x77s, y77s, z77s, Xs0, Ys0, Zs0);//求得Xs Ys Zs  phi等
             double[,] wys2 = Get_wfwys(x22s, y22s, x77s, y77s, z77s, Xs0, Ys0, Zs0);
@@ -1261,57 +1261,57 @@ namespace Handy_Calculator
 
             progressBar1.Value += 10;
 
-            double[,] quancheng1 =Get_AAAA1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-            double[,] quancheng2 =Get_AAAA2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);//给初值前8个点的
-            double[,] quancheng3 = Get_BBBB(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-            double[,] quancheng4 = Get_LL1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-            double[,] quancheng5 = Get_LL2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);
-            double[,] zzz = Get_XX(quancheng1, quancheng2, quancheng3, quancheng4, quancheng5);//下满的XYZ就是反算得到的加密点坐标
-            for (int qqq = 0; qqq < 6; qqq++)//外方位元素初值
+            double[,] A1 =Get_AAAA1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+            double[,] A2 =Get_AAAA2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);//给初值前8个点的
+            double[,] B = Get_BBBB(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+            double[,] L1 = Get_LL1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+            double[,] L2 = Get_LL2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);
+            double[,] dX = Get_XX(A1, A2, B, L1, L2);//下满的XYZ就是反算得到的加密点坐标
+            for (int j = 0; j < 6; j++)//外方位元素初值
             {
-                wys1[qqq, 0] = wys1[qqq, 0] + zzz[qqq, 0];
-                wys2[qqq, 0] = wys2[qqq, 0] + zzz[qqq + 6, 0];
-                wys3[qqq, 0] = wys3[qqq, 0] + zzz[qqq + 12, 0];
-                wys4[qqq, 0] = wys4[qqq, 0] + zzz[qqq + 18, 0];
-                wys5[qqq, 0] = wys5[qqq, 0] + zzz[qqq + 24, 0];
-                wys6[qqq, 0] = wys6[qqq, 0] + zzz[qqq + 30, 0];
+                wys1[j, 0] = wys1[j, 0] + dX[j, 0];
+                wys2[j, 0] = wys2[j, 0] + dX[j + 6, 0];
+                wys3[j, 0] = wys3[j, 0] + dX[j + 12, 0];
+                wys4[j, 0] = wys4[j, 0] + dX[j + 18, 0];
+                wys5[j, 0] = wys5[j, 0] + dX[j + 24, 0];
+                wys6[j, 0] = wys6[j, 0] + dX[j + 30, 0];
             }
-            for (int qqq = 0; qqq < 124; qqq++) //加密点初值
+            for (int j = 0; j < 124; j++) //加密点初值
             {
-                X1[qqq] = X1[qqq] + zzz[6 * 6 + qqq * 3 + 0, 0];
-                Y1[qqq] = Y1[qqq] + zzz[6 * 6 + qqq * 3 + 1, 0];
-                Z1[qqq] = Z1[qqq] + zzz[6 * 6 + qqq * 3 + 2, 0];
+                X1[j] = X1[j] + dX[6 * 6 + j * 3 + 0, 0];
+                Y1[j] = Y1[j] + dX[6 * 6 + j * 3 + 1, 0];
+                Z1[j] = Z1[j] + dX[6 * 6 + j * 3 + 2, 0];
             }
-            int gghh = 1;
+            int iteration = 1;
             progressBar1.Value += 10;
             while (true)
             {
-                quancheng1 = Get_AAAA1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-                quancheng2 = Get_AAAA2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);//给初值前8个点的
-                quancheng3 = Get_BBBB(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-                quancheng4 = Get_LL1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
-                quancheng5 = Get_LL2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);
-                zzz = Get_XX(quancheng1, quancheng2, quancheng3, quancheng4, quancheng5);//下满的XYZ就是反算得到的加密点坐标
-                for (int qqq = 0; qqq < 6; qqq++)//外方位元素初值
+                A1 = Get_AAAA1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+                A2 = Get_AAAA2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);//给初值前8个点的
+                B = Get_BBBB(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+                L1 = Get_LL1(x111, y111, x222, y222, x333, y333, x444, y444, x555, y555, x666, y666, X1, Y1, Z1, wys1, wys2, wys3, wys4, wys5, wys6);
+                L2 = Get_LL2(x11s, y11s, x22s, y22s, x33s, y33s, x44s, y44s, x55s, y55s, x66s, y66s, x77s, y77s, z77s, wys1, wys2, wys3, wys4, wys5, wys6);
+                dX = Get_XX(A1, A2, B, L1, L2);//下满的XYZ就是反算得到的加密点坐标
+                for (int j = 0; j < 6; j++)//外方位元素初值
                 {
-                    wys1[qqq, 0] = wys1[qqq, 0] + zzz[qqq, 0];
-                    wys2[qqq, 0] = wys2[qqq, 0] + zzz[qqq + 6, 0];
-                    wys3[qqq, 0] = wys3[qqq, 0] + zzz[qqq + 12, 0];
-                    wys4[qqq, 0] = wys4[qqq, 0] + zzz[qqq + 18, 0];
-                    wys5[qqq, 0] = wys5[qqq, 0] + zzz[qqq + 24, 0];
-                    wys6[qqq, 0] = wys6[qqq, 0] + zzz[qqq + 30, 0];
+                    wys1[j, 0] = wys1[j, 0] + dX[j, 0];
+                    wys2[j, 0] = wys2[j, 0] + dX[j + 6, 0];
+                    wys3[j, 0] = wys3[j, 0] + dX[j + 12, 0];
+                    wys4[j, 0] = wys4[j, 0] + dX[j + 18, 0];
+                    wys5[j, 0] = wys5[j, 0] + dX[j + 24, 0];
+                    wys6[j, 0] = wys6[j, 0] + dX[j + 30, 0];
                 }
-                for (int qqq = 0; qqq < 124; qqq++) //加密点初值
+                for (int j = 0; j < 124; j++) //加密点初值
                 {
-                    X1[qqq] = X1[qqq] + zzz[6 * 6 + qqq * 3 + 0, 0];
-                    Y1[qqq] = Y1[qqq] + zzz[6 * 6 + qqq * 3 + 1, 0];
-                    Z1[qqq] = Z1[qqq] + zzz[6 * 6 + qqq * 3 + 2, 0];
+                    X1[j] = X1[j] + dX[6 * 6 + j * 3 + 0, 0];
+                    Y1[j] = Y1[j] + dX[6 * 6 + j * 3 + 1, 0];
+                    Z1[j] = Z1[j] + dX[6 * 6 + j * 3 + 2, 0];
                 }
-                gghh += 1;
-                if (gghh == 5) break;
+                iteration += 1;
+                if (iteration == 5) break;
             }
-            double[,] Qxx = Get_Qxx(quancheng1, quancheng2, quancheng3);
-            double[,] V = Get_V(quancheng4, quancheng5);
+            double[,] Qxx = Get_Qxx(A1, A2, B);
+            double[,] V = Get_V(L1, L2);
             double[,] VTV = GSFPC.Matrix.MultiplyMatrix(GSFPC.Matrix.Transpose(V), V);
             double mm = Math.Sqrt(VTV[0, 0] / (124 * 12 + 8 * 12 - (36 + 124 * 3)));
             double[] XSmx = new double[124];
@@ -1319,12 +1319,12 @@ namespace Handy_Calculator
             double[] ZSmx = new double[124];
             double[] PQmx = new double[124];
             //四个角6精度和7的预测精度都没算
-            for (int qqq = 0; qqq < 124; qqq++)
+            for (int j = 0; j < 124; j++)
             {
-                XSmx[qqq] = mm * Math.Sqrt(Qxx[6 * 6 + qqq * 3 + 0, 6 * 6 + qqq * 3 + 0]);
-                YSmx[qqq] = mm * Math.Sqrt(Qxx[6 * 6 + qqq * 3 + 1, 6 * 6 + qqq * 3 + 1]);
-                ZSmx[qqq] = mm * Math.Sqrt(Qxx[6 * 6 + qqq * 3 + 2, 6 * 6 + qqq * 3 + 2]);
-                PQmx[qqq] = Math.Sqrt(XSmx[qqq] * XSmx[qqq] + YSmx[qqq] * YSmx[qqq] + ZSmx[qqq] * ZSmx[qqq]);
+                XSmx[j] = mm * Math.Sqrt(Qxx[6 * 6 + j * 3 + 0, 6 * 6 + j * 3 + 0]);
+                YSmx[j] = mm * Math.Sqrt(Qxx[6 * 6 + j * 3 + 1, 6 * 6 + j * 3 + 1]);
+                ZSmx[j] = mm * Math.Sqrt(Qxx[6 * 6 + j * 3 + 2, 6 * 6 + j * 3 + 2]);
+                PQmx[j] = Math.Sqrt(XSmx[j] * XSmx[j] + YSmx[j] * YSmx[j] + ZSmx[j] * ZSmx[j]);
             }
             progressBar1.Value += 10;
             string pathSave3 = "data\\SYCL\\平差后外方位元素.txt";
@@ -1334,16 +1334,16 @@ namespace Handy_Calculator
             //输出加密点
             StreamWriter sw4 = new StreamWriter(pathSave4);
             sw4.WriteLine("加密点坐标计算结果（单位mm）：");
-            for (int qqq = 0; qqq < 124; qqq++)
+            for (int j = 0; j < 124; j++)
             {
-                sw4.WriteLine("{0}   {1:f3}   {2:f3}   {3:f3}", cctp[qqq], X1[qqq], Y1[qqq], Z1[qqq]);
+                sw4.WriteLine("{0}   {1:f3}   {2:f3}   {3:f3}", tieNames[j], X1[j], Y1[j], Z1[j]);
             }
             sw4.Close();
             StreamWriter sw5 = new StreamWriter(pathSave5);
             sw5.WriteLine("加密点坐标计算结果（单位mm）：");
-            for (int qqq = 0; qqq < 124; qqq++)
+            for (int j = 0; j < 124; j++)
             {
-                sw5.WriteLine("{0}    {1:f3}", cctp[qqq], PQmx[qqq]);
+                sw5.WriteLine("{0}    {1:f3}", tieNames[j], PQmx[j]);
             }
             sw5.Close();
             progressBar1.Value += 10;

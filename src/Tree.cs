@@ -33,7 +33,7 @@ namespace Handy_Calculator
                 return upv;
             }
         }
-        public bool Downcv
+        public bool Downv
         {
             set
             {
@@ -55,7 +55,7 @@ namespace Handy_Calculator
                 return leftv;
             }
         }
-        public bool Rigghtv
+        public bool Rightv
         {
             set
             {
@@ -66,7 +66,7 @@ namespace Handy_Calculator
                 return rightv;
             }
         }
-        public bool Visisted
+        public bool Visited
         {
             get
             {
@@ -193,7 +193,7 @@ namespace Handy_Calculator
                 return root;
             }
         }
-        private tree cs = null;
+        private tree notFound = null;
         public tree()
         {
             root = null;
@@ -203,7 +203,7 @@ namespace Handy_Calculator
         /// barrier[i,j]==1 marks a blocked cell and is stored as null. Returns null when either
         /// dimension is 0.
         /// </summary>
-        public tree Creat(int[,] barrier, int k1, int k2, System.Drawing.Point first, System.Drawing.Point last, Node direction)
+        public tree Create(int[,] barrier, int k1, int k2, System.Drawing.Point first, System.Drawing.Point last, Node direction)
         {
             //k1k2分别是横列和竖排    k1:横  k2：竖  定义一棵树          
             int k = k1 * k2;
@@ -246,7 +246,7 @@ namespace Handy_Calculator
         }
         /// <summary>
         /// Breadth-first search from index m until the cell equal to last is dequeued. It returns
-        /// the field cs, which is null by default, when the queue empties or grows past 10000.
+        /// the field notFound, which is null by default, when the queue empties or grows past 10000.
         /// </summary>
         public tree Buildtree(Node[] q, System.Drawing.Point first, System.Drawing.Point last, int m, int k1, int k2, int NoBarr, Node direction)
         {
@@ -262,14 +262,14 @@ namespace Handy_Calculator
                     direction = q[m];
                     break;
                 }
-                if (q[m] != null && !q[m].Visisted)
+                if (q[m] != null && !q[m].Visited)
                 {
                     // Each while runs at most once, because of the break, and acts as an if with a
                     // bounds guard. The bound is checked first so that q[m-k1] is never read out
                     // of range.
                     while (i - 1 >= 0 && q[m - k1] != null)
                     {
-                        if (!(q[m - k1].Visisted))
+                        if (!(q[m - k1].Visited))
                         {
                             q[m].Up = q[m - k1];
                             visit.Enqueue(q[m - k1]);
@@ -279,7 +279,7 @@ namespace Handy_Calculator
                     }
                     while (j - 1 >= 0 && q[m - 1] != null)
                     {
-                        if (!(q[m - 1].Visisted))
+                        if (!(q[m - 1].Visited))
                         {
                             q[m].Left = q[m - 1];
                             visit.Enqueue(q[m - 1]);
@@ -289,7 +289,7 @@ namespace Handy_Calculator
                     }
                     while (j + 1 < k1 && q[m + 1] != null)
                     {
-                        if (!(q[m + 1].Visisted))
+                        if (!(q[m + 1].Visited))
                         {
                             q[m].Right = q[m + 1];
                             visit.Enqueue(q[m + 1]);
@@ -299,7 +299,7 @@ namespace Handy_Calculator
                     }
                     while (i + 1 < k2 && q[m + k1] != null)
                     {
-                        if (!(q[m + k1].Visisted))
+                        if (!(q[m + k1].Visited))
                         {
                             q[m].Down = q[m + k1];
                             visit.Enqueue(q[m + k1]);
@@ -310,7 +310,7 @@ namespace Handy_Calculator
                 }
 
                 // This runs even when q[m] is null, so the search start must be a free cell.
-                q[m].Visisted = true;
+                q[m].Visited = true;
                 if (visit.Count != 0)//没有遍历所有的节点，队列中不为0
                 {
                     //队列的出：
@@ -323,25 +323,25 @@ namespace Handy_Calculator
                 }
                 else
                 {
-                    return cs;
+                    return notFound;
                 }
                 // Recomputes the row and column for the neighbour bounds checks on the next pass.
                 i = m / k1;
                 j = m % (k1);
                 if (visit.Count > 10000)
-                { return cs; }//设置合理值，防止无穷逼近的情况
+                { return notFound; }//设置合理值，防止无穷逼近的情况
             }
-            tree zz = new tree();
+            tree result = new tree();
             //最后一个节点的父亲为
             direction.Left = q[first.X * (k1) + first.Y];
-            zz.Root = direction;
-            return zz;
+            result.Root = direction;
+            return result;
         }
         /// <summary>
         /// Pushes direction and then each of its ancestors. The top of the stack is therefore the
         /// start and the bottom is the goal. direction is pushed even when it is null.
         /// </summary>
-        public Stack<Node> level_in_x(Node bb, System.Drawing.Point last, Stack<Node> aa, Node direction)
+        public Stack<Node> Backtrack(Node bb, System.Drawing.Point last, Stack<Node> aa, Node direction)
         {
             aa.Push(direction);
             if (direction != null)

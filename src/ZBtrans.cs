@@ -7,7 +7,7 @@ namespace Handy_Calculator
     public partial class Zbtrans : Form
     {
         /// <summary>
-        /// The two panels are created once in Form1_Load and reused, so the values typed into a
+        /// The two panels are created once in Zbtrans_Load and reused, so the values typed into a
         /// panel survive switching between the menu items.
         /// </summary>
         public GS_Transform w1;
@@ -20,13 +20,13 @@ namespace Handy_Calculator
             form1 = this;
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void Zbtrans_Load(object sender, EventArgs e)
         {
             w1 = new GS_Transform();
             w2 = new ZB_Transform();
         }
 
-        private void 普通计算器ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void MenuItem_GS_Click(object sender, EventArgs e)
         {
             w1.Show();
             // Clearing first keeps exactly one panel inside the work space; without it the two

@@ -66,7 +66,7 @@ namespace Handy_Calculator
             this.MenuItem_GS.Name = "MenuItem_GS";
             this.MenuItem_GS.Size = new System.Drawing.Size(68, 21);
             this.MenuItem_GS.Text = "格式转换";
-            this.MenuItem_GS.Click += new System.EventHandler(this.普通计算器ToolStripMenuItem_Click);
+            this.MenuItem_GS.Click += new System.EventHandler(this.MenuItem_GS_Click);
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Size = new System.Drawing.Size(47, 21);
             this.helpToolStripMenuItem.Text = "Help";
@@ -111,7 +111,7 @@ namespace Handy_Calculator
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Zbtrans";
             this.Text = "坐标转换";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.Zbtrans_Load);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);

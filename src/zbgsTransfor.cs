@@ -14,22 +14,22 @@ namespace Handy_Calculator
         private static double[] Get_TQ(double a,double b)
         {
             double[] arr=new double[6];
-            double e2, E, E2, f;
-            // e2 here is a squared semi-major over the semi-minor axis, not the squared
-            // eccentricity; callers square arr[3] and arr[4] themselves.
-            e2 = (a * a) / b;
-            // First eccentricity e = sqrt(a²-b²)/a, and next the second eccentricity e' =
+            double c, e, et, f;
+            // c is the polar radius of curvature a²/b; callers square arr[3] and arr[4]
+            // themselves.
+            c = (a * a) / b;
+            // First eccentricity e = sqrt(a²-b²)/a, and next the second eccentricity et = e' =
             // sqrt(a²-b²)/b; with a=6378140 and b=6356755.288 these come to about 0.0818 and
-            // 0.0821.
-            f = Math.Sqrt((a * a) - (b * b)) / a;
-            E = Math.Sqrt((a * a) - (b * b)) / b;
-            E2 = (a - b) / a;
+            // 0.0821. f is the flattening.
+            e = Math.Sqrt((a * a) - (b * b)) / a;
+            et = Math.Sqrt((a * a) - (b * b)) / b;
+            f = (a - b) / a;
             arr[0] = a;
             arr[1] = b;
-            arr[2] = e2;
-            arr[3] = f;
-            arr[4] = E;
-            arr[5] = E2;
+            arr[2] = c;
+            arr[3] = e;
+            arr[4] = et;
+            arr[5] = f;
             return arr;
         }
         //笛卡尔坐标系转换成大地坐标系
@@ -339,8 +339,8 @@ namespace Handy_Calculator
                 case 1: ptn = Blh2Xyz(pt, mod); MessageBox.Show("Blh2Xyz OK!"); break;
                 case 2: ptn = Xyz2Neu(pt, dbp); MessageBox.Show("Xyz2Neu OK!"); break;
                 case 3: ptn = Neu2Xyz(pt, dbp); MessageBox.Show("Neu2Xyz OK!"); break;
-                case 4: ptn = BL2xy(pt,Common.ddd,mod); MessageBox.Show("BL2xy OK!"); break;
-                case 5: ptn = xy2BL(pt, Common.ddd, mod); MessageBox.Show("xy2BL OK!"); break;
+                case 4: ptn = BL2xy(pt,Common.zoneWidth,mod); MessageBox.Show("BL2xy OK!"); break;
+                case 5: ptn = xy2BL(pt, Common.zoneWidth, mod); MessageBox.Show("xy2BL OK!"); break;
                 default: st2 = "Error! 没有这个转换类型!"; MessageBox.Show(st2); return st2;
             }
             // With mod2 equal to 1 the point names are written out; otherwise the row index stands

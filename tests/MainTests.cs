@@ -42,7 +42,7 @@ namespace Handy_Calculator.Tests
         public void SaveWithNoFileOpenSaysSo()
         {
             var main = new Main();
-            Common.Helpfp = "";
+            Common.EditorPath = "";
             Assert.Contains("Sorry, you can't save, you can save as...", UI.Run(() => Key(main, Keys.S)));
         }
 
@@ -73,7 +73,7 @@ namespace Handy_Calculator.Tests
             Assert.Equal("7 8 9", File.ReadAllText(copy).TrimEnd());
             UI.Run(() => UI.Field<ToolStripMenuItem>(main, "打开ToolStripMenuItem").PerformClick(), copy);
             UI.Field<ToolStripMenuItem>(main, "关闭ToolStripMenuItem").PerformClick();
-            Assert.Equal("", Common.Helpfp);
+            Assert.Equal("", Common.EditorPath);
             UI.Run(() => UI.Field<ToolStripMenuItem>(main, "打开ToolStripMenuItem").PerformClick(), copy);
             Assert.Equal("7 8 9", rT.Text.TrimEnd());
         }

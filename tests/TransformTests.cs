@@ -167,7 +167,7 @@ namespace Handy_Calculator.Tests
         [Fact]
         public void GeodeticConversionsMatchClosedFormulaAndInvert()
         {
-            var zb = Open("普通计算器ToolStripMenuItem_Click");
+            var zb = Open("MenuItem_GS_Click");
             double B = 30 * Math.PI / 180, L = 117 * Math.PI / 180, H = 100, f = 1 / 298.257, e2 = f * (2 - f);
             double N = 6378140 / Math.Sqrt(1 - e2 * Math.Sin(B) * Math.Sin(B));
             string xyz = Gs(zb.w1, "Blh2Xyz", Pts("blh.txt", new[] { B, L, H }));
@@ -181,7 +181,7 @@ namespace Handy_Calculator.Tests
         [Fact]
         public void NeuUsesTheStationSetInTheDialog()
         {
-            var zb = Open("普通计算器ToolStripMenuItem_Click");
+            var zb = Open("MenuItem_GS_Click");
             var fz = UI.Field<GS_TransFZ>(zb.w1, "fz1");
             UI.Field<ComboBox>(zb.w1, "cBxs").Text = "Xyz2Neu";
             UI.Click(zb.w1, "zhxs_Click");
@@ -203,7 +203,7 @@ namespace Handy_Calculator.Tests
         [Fact]
         public void GaussProjectionUsesTheZoneSetInTheDialog()
         {
-            var zb = Open("普通计算器ToolStripMenuItem_Click");
+            var zb = Open("MenuItem_GS_Click");
             var fz = UI.Field<GS_TransFZ>(zb.w1, "fz1");
             UI.Field<ComboBox>(zb.w1, "cBxs").Text = "BL2xy_GZ";
             string bl = Pts("bl.txt", new[] { 30.0, 117, 0 }, new[] { 30.0, 118.5, 0 }), xy = null;
